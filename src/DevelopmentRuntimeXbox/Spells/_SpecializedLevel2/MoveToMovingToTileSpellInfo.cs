@@ -1,0 +1,55 @@
+using Microsoft.Xna.Framework;
+
+namespace GARTAREN.Roguelike {
+  public sealed class MoveToMovingToTileSpellInfo : CoExistSpellInfo {
+    private const string FRIENDLYNAME = "";
+    private const string DESCRIPTION = "";
+    private const string BUFFDESCRIPTION = "";
+    private const int CASTTIME = 0;
+    private const int COOLDOWN = 0;
+    private const float MANACOST = 0f;
+    private const CanCastAgainst CANCASTAGAINST = CanCastAgainst.NA;
+
+    public override string FriendlyName {
+      get {
+        return "MovingToMovingToTile";
+      }
+    }
+
+    public override string Description {
+      get {
+        return "Move to the MovingTo tile.";
+      }
+    }
+
+    public override string BuffDescription {
+      get {
+        return BUFFDESCRIPTION;
+      }
+    }
+
+    public override float CastTimeInMilliseconds {
+      get {
+        return CASTTIME;
+      }
+    }
+
+    public override float CooldownInSeconds {
+      get {
+        return COOLDOWN;
+      }
+    }
+
+    public override float ManaCost {
+      get {
+        return MANACOST;
+      }
+    }
+
+    public override CanCastAgainst CanCastAgainst {
+      get {
+        return CANCASTAGAINST;
+      }
+    }
+  }
+}

@@ -1,0 +1,6 @@
+namespace GARTAREN.Roguelike
+{
+	public sealed class SelectStorageDeviceButton : Button
+	{
+	}
+}

@@ -1,0 +1,9 @@
+namespace GARTAREN.Roguelike
+{
+    public class Boss3 : Boss2
+    {
+        public Boss3()
+        {
+        }
+    }
+}

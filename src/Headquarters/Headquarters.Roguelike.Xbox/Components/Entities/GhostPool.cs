@@ -1,0 +1,40 @@
+using System.Xml.Serialization;
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Audio;
+using Microsoft.Xna.Framework.Graphics;
+
+namespace GARTAREN.Roguelike
+{
+    public sealed partial class GhostPool : Component
+    {
+        public bool IsInPool;
+
+        /// <summary>
+        /// The tile that we are in ghost pool we entered.
+        /// </summary>
+        private readonly Tile[] _tiles;
+
+        private readonly int _startIndex;
+
+        /// <summary>
+        /// Gets or sets whether or not this component is inflicting damage on the player.
+        /// </summary>
+        public bool IsCausingDamage;
+
+        private bool _isMovingUp;
+
+        private float _duration;
+
+        private float _rotY;
+
+        public override void DrawView()
+        {
+            if (!IsInPool && IsCausingDamage)
+            {
+                DrawLeechLife();
+            }
+
+            base.DrawView();
+        }
+    }
+}

@@ -1,0 +1,24 @@
+using System.Collections.Generic;
+
+namespace GARTAREN.Roguelike
+{
+    public partial class Tag
+    {
+        public List<Tag> Inherits
+        {
+            get
+            {
+                return _inherits;
+            }
+        }
+
+        public string Name
+        {
+            get
+            {
+                return _name;
+            }
+        }
+        public string _name;
+    }
+}

@@ -1,0 +1,24 @@
+using System;
+using GARTAREN.Framework;
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Graphics;
+
+namespace GARTAREN.Roguelike
+{
+    public partial class Boss_HT1 : Boss2
+    {
+        protected bool _shouldScale;
+
+        protected float _startScale;
+
+        protected Boss4_GhostPoolSpellInfo.Boss4_GhostPoolSpell _spellGhostPool;
+
+        public Boss_HT1()
+        {
+            LastTimeOfDamage = TimeSpan.Zero;
+
+            _startScaleTime = TimeSpan.Zero;
+            _startScale = 16.0f;
+        }
+    }
+}

@@ -1,0 +1,14 @@
+namespace GARTAREN.Roguelike
+{
+    public abstract class Creature : Sentient
+    {
+        #region Constructors
+
+        public Creature()
+        {
+        }
+        
+
+        #endregion
+    }
+}

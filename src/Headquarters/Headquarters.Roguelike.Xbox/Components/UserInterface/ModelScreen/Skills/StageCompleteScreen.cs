@@ -1,0 +1,64 @@
+namespace GARTAREN.Roguelike
+{
+    public sealed partial class StageCompleteScreen : FadeScreen
+    {
+        #region Fields
+
+        private readonly bool _isSuccess;
+
+        /// <summary>
+        /// Gets whether we have started fading out.
+        /// </summary>
+        private bool _fadeOut;
+
+        private Microsoft.Xna.Framework.Audio.SoundEffectInstance _sound;
+        
+        #endregion
+
+        #region Constructors
+        
+        public StageCompleteScreen(bool isSuccess)
+        {
+            IsFullScreen = true;
+            DoesHandleInput = true;
+
+            _fadeInMilliseconds = 500.0f;
+            _fadeOutMilliseconds = 350.0f;
+
+            _isSuccess = isSuccess;
+        }
+
+        #endregion
+
+        #region Inheritance
+
+        public override void OnComponentRemoved()
+        {
+            if (_sound != null && !_sound.IsDisposed)
+            {
+                _sound.Stop();
+                _sound.Dispose();
+            }
+
+            Services.InputService.InputState.HandleInput();
+
+            base.OnComponentRemoved();
+        }
+
+        public override void DrawView()
+        {
+            if (_isSuccess)
+            {
+                DrawView_IsSuccess();
+            }
+            else
+            {
+                DrawView_IsFailed();
+            }
+
+            base.DrawView();
+        }
+        
+        #endregion
+    }
+}

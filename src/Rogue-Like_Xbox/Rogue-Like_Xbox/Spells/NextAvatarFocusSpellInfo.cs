@@ -1,0 +1,26 @@
+namespace GARTAREN.Roguelike
+{
+    #region NextAvatarFocusSpellInfo
+    public sealed class NextAvatarFocusSpellInfo : CoExistSpellInfo
+    {
+        #region Fields
+        private const string FRIENDLYNAME = "";
+        private const string BUFFDESCRIPTION = "";
+        private const int CASTTIME = 0;
+        private const int COOLDOWN = 0;
+        private const float MANACOST = 0f;
+        private const CanCastAgainst CANCASTAGAINST = CanCastAgainst.NA;
+        #endregion
+
+        #region Properties
+        public override string FriendlyName { get { return "Next avatar focus"; } }
+        public override string Description { get { return "Moves focus to the next avatar."; } }
+        public override string BuffDescription { get { return BUFFDESCRIPTION; } }
+        public override float CastTimeInMilliseconds { get { return CASTTIME; } }
+        public override float CooldownInSeconds { get { return COOLDOWN; } }
+        public override float ManaCost { get { return MANACOST; } }
+        public override CanCastAgainst CanCastAgainst { get { return CANCASTAGAINST; } }
+        #endregion
+    }
+    #endregion
+}

@@ -1,0 +1,39 @@
+namespace GARTAREN.Roguelike
+{
+	using Microsoft.Xna.Framework;
+	using Xbox.System;
+
+	public sealed class InputConfig
+	{
+		#region Private Fields
+		//--------------------------------------
+
+		private bool _uiLeft;
+
+		private bool _uiRight;
+
+		private bool _uiUp;
+
+		private bool _uiDown;
+
+		private bool _uiSelect;
+
+		private bool _pauseGame;
+		#endregion
+
+		#region Public Properties
+
+		public bool UILeft { get { return _uiLeft; } }
+
+		public bool UIRight { get { return _uiRight; } }
+
+		public bool UIUp { get { return _uiUp; } }
+
+		public bool UIDown { get { return _uiDown; } }
+
+		public bool UISelect { get { return _uiSelect; } }
+
+		public bool PauseGame { get { return _pauseGame; } }
+		#endregion
+	}
+}

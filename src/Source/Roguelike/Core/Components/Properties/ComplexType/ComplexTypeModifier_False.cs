@@ -1,0 +1,15 @@
+namespace GARTAREN.Roguelike
+{
+	public class ComplexTypeModifier_False : ComplexTypeModifier<bool>
+	{
+		public sealed override void Apply ()
+		{
+			_property.Modifiers.Add(this);
+		}
+
+		public override void Remove ()
+		{
+			_property.Modifiers.Remove(this);
+		}
+	}
+}

@@ -1,0 +1,17 @@
+using System.Xml.Serialization;
+
+namespace GARTAREN.Roguelike
+{
+	public class ComplexTypeModifier_True : ComplexTypeModifier<bool>
+	{
+		public sealed override void Apply ()
+		{
+			_property.Modifiers.Add(this);
+		}
+
+		public override void Remove ()
+		{
+			_property.Modifiers.Remove(this);
+		}
+	}
+}

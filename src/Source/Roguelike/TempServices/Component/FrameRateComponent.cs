@@ -1,0 +1,17 @@
+using GARTAREN.Roguelike.Serialization;
+using Microsoft.Xna.Framework;
+using System.Xml.Serialization;
+
+namespace GARTAREN.Roguelike
+{
+	public class FrameRateComponent : DrawableGameComponent
+	{
+        public override void Update (GameTime gameTime)
+        {
+        }
+
+        public override void Draw (GameTime gameTime)
+        {
+		}
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace GARTAREN.Roguelike
+{
+    public class SerializableAttribute : Attribute
+    {
+        public SerializableAttribute() { }
+    }
+}

@@ -1,0 +1,94 @@
+namespace GARTAREN.Roguelike
+{
+    public sealed class SlowCastSpellInfo : CoExistSpellInfo
+    {
+        #region Constants
+
+        private const string FRIENDLYNAME = "";
+        private const string BUFFDESCRIPTION = "";
+        private const SpellTargetType SPELLTARGETTYPE = SpellTargetType.Auto;
+        private const float CASTTIME = 0;
+        private const float COOLDOWN = 0f;
+        private const float DURATION = 0f;
+        private const float MANACOST = 0f;
+        private const CanCastAgainst CANCASTAGAINST = CanCastAgainst.Hostile;
+
+        #endregion
+
+        #region Properties
+
+        public sealed override string FriendlyName
+        {
+            get
+            {
+                return "Slow Cast";
+            }
+        }
+
+        public sealed override string Description
+        {
+            get
+            {
+                return "Slows monster casting for 8 seconds.";
+            }
+        }
+
+        public sealed override string BuffDescription
+        {
+            get
+            {
+                return BUFFDESCRIPTION;
+            }
+        }
+
+        public sealed override float CastTimeInMilliseconds
+        {
+            get
+            {
+                return CASTTIME;
+            }
+        }
+
+        public sealed override float CooldownInSeconds
+        {
+            get
+            {
+                return COOLDOWN;
+            }
+        }
+        
+        public sealed override float ManaCost
+        {
+            get
+            {
+                return MANACOST;
+            }
+        }
+
+        public override CanCastAgainst CanCastAgainst
+        {
+            get
+            {
+                return CANCASTAGAINST;
+            }
+        }
+
+        public override float DurationInMilliseconds
+        {
+            get
+            {
+                return 8000f;
+            }
+        }
+
+        public override bool CanCastWhileTranslating
+        {
+            get
+            {
+                return true;
+            }
+        }
+
+        #endregion
+    }
+}

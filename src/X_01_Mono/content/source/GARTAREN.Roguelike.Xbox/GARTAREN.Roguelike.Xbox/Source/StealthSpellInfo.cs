@@ -1,0 +1,107 @@
+namespace GARTAREN.Roguelike
+{
+    public sealed class StealthSpellInfo : SpellInfo
+    {
+        #region Constants
+        
+        private const string FRIENDLYNAME = "";
+        private const string DESCRIPTION = "Invisible to monsters.";
+        private const string BUFFDESCRIPTION = "";
+        private const SpellTargetType SPELLTARGETTYPE = SpellTargetType.Auto;
+        private const float CASTTIME = 0f;
+        private const float COOLDOWN = 0f;
+        private const float MANACOST = 0f;
+        private const CanCastAgainst CANCASTAGAINST = CanCastAgainst.Self;
+
+        #endregion
+
+        #region Properties
+
+        public sealed override string FriendlyName
+        {
+            get
+            {
+                return "Stealth";
+            }
+        }
+
+        public sealed override string Description
+        {
+            get
+            {
+                return DESCRIPTION;
+            }
+        }
+
+        public sealed override string BuffDescription
+        {
+            get
+            {
+                return BUFFDESCRIPTION;
+            }
+        }
+
+        public sealed override SpellTargetType TargetType
+        {
+            get
+            {
+                return SPELLTARGETTYPE;
+            }
+        }
+
+        public sealed override float CastTimeInMilliseconds
+        {
+            get
+            {
+                return CASTTIME;
+            }
+        }
+
+        public sealed override float CooldownInSeconds
+        {
+            get
+            {
+                return 30f;
+            }
+        }
+        
+        public sealed override float ManaCost
+        {
+            get
+            {
+                return MANACOST;
+            }
+        }
+
+        public override CanCastAgainst CanCastAgainst
+        {
+            get
+            {
+                return CANCASTAGAINST;
+            }
+        }
+        #endregion
+
+        #region Spells
+
+        private sealed class StealthSpell : Spell
+        {
+            #region Variables
+
+            private float _value;
+
+            #endregion
+
+            #region Constructors
+
+            public StealthSpell(Sentient owner, SpellInfo logicalSpellInfo, float value)
+                : base(owner, logicalSpellInfo)
+            {
+                _value = value;
+            }
+
+            #endregion
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,25 @@
+namespace GARTAREN.Roguelike {
+    using Microsoft.Xna.Framework;
+    using Microsoft.Xna.Framework.Graphics;
+
+    public sealed class GroundCover_9 : Component {
+        #region Fields
+
+        private static ushort[] _indices;
+
+        private VertexPositionNormalTexture[] _vertexes;
+        public float Alpha = 0.2f;
+        #endregion
+
+        #region Constructors
+        public GroundCover_9()
+            : base() {
+        }
+
+        #endregion
+
+        public override void Uninitialize() {
+            base.Uninitialize();
+        }
+    }
+}

@@ -1,0 +1,12 @@
+namespace GARTAREN.Roguelike {
+	using System;
+	using Microsoft.Xna.Framework;
+	using VParent = Microsoft.Xna.Framework.Graphics.VertexPositionNormalTexture;
+
+	public sealed class CellInfo {
+		public String Filename;
+		public int Row;
+		public int Column;
+		public int MinZ;
+	}
+}
