@@ -40,6 +40,11 @@ namespace GARTAREN.Roguelike
 
         #endregion
 
+        public override Spell CreateSpell(Sentient owner, float value)
+        {
+            return new FrostNova2Spell(owner, this, value);
+        }
+
 	    #region FROSTNOVA2SPELL
 	    private sealed class FrostNova2Spell : Spell
 	    {

@@ -83,6 +83,11 @@ namespace GARTAREN.Roguelike
         }
         #endregion
 
+        public override Spell CreateSpell(Sentient owner, float value)
+        {
+            return new Boss1LightningSpell(owner, this, value);
+        }
+
         private sealed class Boss1LightningSpell : Spell
         {
 			#region Fields

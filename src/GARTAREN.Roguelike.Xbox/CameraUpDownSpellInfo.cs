@@ -4,7 +4,7 @@ using GARTAREN.X.SkinnedModelTypes;
 
 namespace GARTAREN.Roguelike
 {
-	public sealed class CameraUpDownSpellInfo : CoExistSpellInfo
+	public sealed partial class CameraUpDownSpellInfo : CoExistSpellInfo
 	{
 		#region Fields
 

@@ -89,6 +89,11 @@ namespace GARTAREN.Roguelike
 		}
 		#endregion
 
+		public override Spell CreateSpell(Sentient owner, float value)
+		{
+			return new ConfusionSpell(owner, this, value);
+		}
+
 		private sealed class ConfusionSpell : Spell
         {
 			#region Fields

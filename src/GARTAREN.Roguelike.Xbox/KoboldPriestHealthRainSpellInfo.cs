@@ -68,6 +68,10 @@ namespace GARTAREN.Roguelike {
             get { return false; }
         }
 
+        public override Spell CreateSpell(Sentient owner, float value) {
+            return new KoboldPriestHealthRainSpell(owner, this, value);
+        }
+
         private sealed class KoboldPriestHealthRainSpell : Spell {
             private float _value;
             private GroundCover _groundCover;

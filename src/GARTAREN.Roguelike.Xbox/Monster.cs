@@ -86,6 +86,19 @@ namespace GARTAREN.Roguelike
 
         #region Methods
 
+		public Monster()
+		{
+			_aggroTable2 = new int[5];
+		}
+
+		/// <summary>
+		/// Gets the avatar with the highest aggro in the aggro table, or null when no avatar has any.
+		/// </summary>
+		public Avatar GetAggroAvatar()
+		{
+			return GetAggroAvatar(_aggroTable2);
+		}
+
         public sealed override void HandleInput()
         {
             base.HandleInput();
@@ -94,6 +107,36 @@ namespace GARTAREN.Roguelike
 		#region Internals
 
 		#region Updating
+
+		/// <summary>
+		/// While alive, the monster acts on its aggro when it has any.
+		/// </summary>
+		protected override void OnUpdateModel_IsAlive()
+		{
+			if (IsInCombat)
+			{
+				UpdateAggrovated();
+			}
+			base.OnUpdateModel_IsAlive();
+		}
+
+		/// <summary>
+		/// Passes the monster's aggro on to the monsters within hearing distance: each of them has at least as much aggro for each avatar.
+		/// </summary>
+		private void CommunicateAggro()
+		{
+			foreach (Creature creature in MonsterFactoryService.Instance.Monsters)
+			{
+				Monster monster = creature as Monster;
+				if (monster != null && monster != this && Vector3.Distance(monster.Translation, Translation) <= MAXHEARINGDISTANCE * Map.TILESIZE)
+				{
+					for (int i = 0; i < _aggroTable2.Length; i++)
+					{
+						monster._aggroTable2[i] = System.Math.Max(monster._aggroTable2[i], _aggroTable2[i]);
+					}
+				}
+			}
+		}
 
 		private void UpdateAggrovated()
         {
@@ -118,6 +161,15 @@ namespace GARTAREN.Roguelike
     	#endregion
 
 		#region Drawing
+		private void DrawView_IceLanceParticle()
+		{
+			if (_shouldDrawIcelanceParticles)
+			{
+				DrawView_Particle(Color.LightBlue.ToVector3());
+			}
+		}
+
+
         public override void DrawViewPost()
 		{
 			DrawView_IceLanceParticle();

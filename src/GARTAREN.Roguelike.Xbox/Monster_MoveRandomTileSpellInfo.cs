@@ -80,6 +80,11 @@ namespace GARTAREN.Roguelike
 
 		#region Methods
 
+        public override Spell CreateSpell(Sentient owner, float value)
+        {
+            return new Monster_MoveRandomTileSpell(owner, this, value);
+        }
+
         private sealed class Monster_MoveRandomTileSpell : Spell
         {
 			#region Fields

@@ -62,6 +62,11 @@ namespace GARTAREN.Roguelike
 		}
 		#endregion
 
+        public override Spell CreateSpell(Sentient owner, float value)
+        {
+            return new SinisterStrikeSpell(owner, this, value);
+        }
+
         private sealed class SinisterStrikeSpell : Spell
         {
 			#region Fields

@@ -91,6 +91,11 @@ namespace GARTAREN.Roguelike
 
 		#endregion
 
+        public override Spell CreateSpell(Sentient owner, float value)
+        {
+            return new SuperNovaSpell(owner, this, value);
+        }
+
         private sealed class SuperNovaSpell : Spell
         {
             #region Fields

@@ -16,6 +16,11 @@ namespace GARTAREN.Roguelike
 
         #endregion
 
+        public override Spell CreateSpell(Sentient owner, float value)
+        {
+            return new CheapShotSpell(owner, this, value);
+        }
+
         #region Classes
 
         private sealed class CheapShotSpell : Spell

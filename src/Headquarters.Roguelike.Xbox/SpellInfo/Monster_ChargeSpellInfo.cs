@@ -19,6 +19,11 @@ namespace GARTAREN.Roguelike
         private const CanCastAgainst CANCASTAGAINST = CanCastAgainst.NA;
         #endregion
 
+        public override Spell CreateSpell(Sentient owner, float value)
+        {
+            return new Monster_ChargeSpell(owner, this, value);
+        }
+
         #region Classes
 
         private sealed class Monster_ChargeSpell : Spell

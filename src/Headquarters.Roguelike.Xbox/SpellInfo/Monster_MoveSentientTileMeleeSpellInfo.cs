@@ -18,6 +18,11 @@ namespace GARTAREN.Roguelike
         private const CanCastAgainst CANCASTAGAINST = CanCastAgainst.NA;
         #endregion
 
+        public override Spell CreateSpell(Sentient owner, float value)
+        {
+            return new Monster_MoveSentientTileMeleeSpell(owner, this, value);
+        }
+
         #region Classes
 
         private sealed class Monster_MoveSentientTileMeleeSpell : Spell

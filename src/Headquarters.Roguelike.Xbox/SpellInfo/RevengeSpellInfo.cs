@@ -15,6 +15,11 @@ namespace GARTAREN.Roguelike
 
         #endregion
 
+        public override Spell CreateSpell(Sentient owner, float value)
+        {
+            return new RevengeSpell(owner, this, value);
+        }
+
         #region Classes
 
         private sealed class RevengeSpell : Spell

@@ -13,6 +13,11 @@ namespace GARTAREN.Roguelike
         private const CanCastAgainst CANCASTAGAINST = CanCastAgainst.Self;
         #endregion
 
+        public override Spell CreateSpell(Sentient owner, float value)
+        {
+            return new UnstealthSpell(owner, this, value);
+        }
+
         #region Classes
 
         private sealed class UnstealthSpell : Spell

@@ -28,5 +28,16 @@ namespace GARTAREN.Roguelike
         private void DrawBackground()
         {
         }
+
+        private void DrawConnectController()
+        {
+            string text = "Please reconnect the controller for player " + (PlayerIndex + 1);
+            SpriteFont font = CommonContentService.Fonts.Font;
+            Vector2 position = new Vector2(Services.ScreenService.HorizontalCenter, Services.ScreenService.VerticalCenter) - font.MeasureString(text) / 2;
+            SpriteBatch spriteBatch = ComponentManagerService.Instance.SpriteBatch;
+            spriteBatch.Begin();
+            spriteBatch.DrawString(font, text, position, CommonContentService.Colors.Yellow);
+            spriteBatch.End();
+        }
     }
 }

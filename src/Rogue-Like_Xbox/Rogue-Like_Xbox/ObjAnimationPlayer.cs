@@ -10,7 +10,26 @@ namespace GARTAREN.Roguelike
 
         private ModelData _modelData;
 
+        private Texture2D _texture;
+
+        private BlendState _blendState;
+
         #endregion
+
+        private Matrix World
+        {
+            get { return Matrix.CreateScale(Scale) * Matrix.CreateFromYawPitchRoll(Rotation.Y, Rotation.X, Rotation.Z) * Matrix.CreateTranslation(Translation); }
+        }
+
+        private void DrawView_Texture()
+        {
+            _modelData.Draw(World, _texture, IsAdditive ? BlendState.Additive : BlendState.AlphaBlend, Vector3.One, Alpha);
+        }
+
+        private void DrawView_BlendState()
+        {
+            _modelData.Draw(World, null, _blendState, Vector3.One, Alpha);
+        }
 
         public override void DrawView()
         {

@@ -29,6 +29,9 @@ namespace GARTAREN.Roguelike
 
         public static ushort[] _indices;
 
+        private TimeSpan _lastTranslation;
+        private TimeSpan _lastRotation;
+
 
         #endregion
 
@@ -55,6 +58,16 @@ namespace GARTAREN.Roguelike
 
             _range = 0;
             IsActive = false;
+        }
+
+        /// <summary>
+        /// Makes the projectile's quad where it now is.
+        /// </summary>
+        private void CreateVertexBuffer()
+        {
+            _indices = QuadIndices;
+            Vector3 halfWidth = new Vector3(Scale / 2.0f, 0.0f, 0.0f);
+            SetBuffers(CreateQuad(Translation - halfWidth, Translation + halfWidth, Scale), _indices);
         }
 
         protected override void OnMapOrLocationChanged()

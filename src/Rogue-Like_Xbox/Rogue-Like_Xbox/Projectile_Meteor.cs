@@ -22,6 +22,8 @@ namespace GARTAREN.Roguelike
 
         public static ushort[] _indices;
 
+        private TimeSpan _lastTranslation;
+
 
 
         public void Reset_Translation(Vector3 translation)
@@ -47,6 +49,16 @@ namespace GARTAREN.Roguelike
 
             _range = 0;
             _isActive = false;
+        }
+
+        /// <summary>
+        /// Makes the projectile's quad where it now is.
+        /// </summary>
+        private void CreateVertexBuffer()
+        {
+            _indices = QuadIndices;
+            Vector3 halfWidth = new Vector3(Scale / 2.0f, 0.0f, 0.0f);
+            SetBuffers(CreateQuad(Translation - halfWidth, Translation + halfWidth, Scale), _indices);
         }
 
         protected override void OnMapOrLocationChanged()

@@ -16,6 +16,8 @@ namespace GARTAREN.Roguelike
         // Per second playback speed of the current animation.
         private float _timeScale;
 
+        private TimeSpan _currentTimeValue;
+
         #endregion
 
         #region Properties

@@ -31,8 +31,50 @@ namespace GARTAREN.Roguelike
 		{
 			get { return _isFocused; }
 		}
+
+		/// <summary>
+		/// Where the button's text is drawn (set by the menu that lays it out).
+		/// </summary>
+		public Vector2 Position;
+
+		/// <summary>
+		/// Raised when the player selects the focused button.
+		/// </summary>
+		public event System.Action Selected;
 		#region Constructors, Destructors, and Event Handlers
 
+		public Button()
+			: this(null)
+		{
+		}
+
+		public Button(string content)
+		{
+			_content = content;
+			_useControllingPlayer = true;
+		}
+
+		public override void HandleInput()
+		{
+			InputConfigs inputConfigs = Services.InputService.InputConfigs;
+			InputConfig input = _useControllingPlayer ? inputConfigs.ControllingPlayer : inputConfigs.AnyPlayer;
+			if (_isFocused && IsVisible && input.UISelect)
+			{
+				OnSelected();
+			}
+			base.HandleInput();
+		}
+
+		/// <summary>
+		/// What selecting the button does: raises Selected.
+		/// </summary>
+		protected virtual void OnSelected()
+		{
+			if (Selected != null)
+			{
+				Selected();
+			}
+		}
 		#endregion
 		#endregion
 	}
@@ -53,6 +95,11 @@ namespace GARTAREN.Roguelike
 
         #region Constructors, Destructors, and Event Handlers
 
+        public PlayGameButton(int gameIndex)
+        {
+            _gameIndex = gameIndex;
+            Content = "Play Game";
+        }
         #endregion
     }
 }

@@ -35,5 +35,21 @@ namespace GARTAREN.Roguelike
 
 		public bool PauseGame { get { return _pauseGame; } }
 		#endregion
+
+		#region Public Methods
+
+		/// <summary>
+		/// Sets the flags for this frame (InputConfigs.Update does, from InputState).
+		/// </summary>
+		public void Set(bool uiLeft, bool uiRight, bool uiUp, bool uiDown, bool uiSelect, bool pauseGame)
+		{
+			_uiLeft = uiLeft;
+			_uiRight = uiRight;
+			_uiUp = uiUp;
+			_uiDown = uiDown;
+			_uiSelect = uiSelect;
+			_pauseGame = pauseGame;
+		}
+		#endregion
 	}
 }

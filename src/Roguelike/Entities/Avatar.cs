@@ -61,6 +61,37 @@ namespace GARTAREN.Roguelike
 		private bool _shouldPlaySound;
 
 		private static string _combo = null;
+
+        private readonly ComplexBool _canAggroMonster;
+
+        /// <summary>
+        /// The avatars of the stage by avatar index (the index of their column in a monster's aggro table).
+        /// </summary>
+        private static readonly Avatar[] _avatars = new Avatar[5];
+        #endregion
+
+        #region Constructors
+
+        public Avatar(int avatarIndex)
+        {
+            _avatarIndex = avatarIndex;
+            _avatars[avatarIndex] = this;
+
+            _canAggroMonster = new ComplexBool(this);
+            _canAggroMonster.UnmodifiedSet(true);
+
+            _footsteps = CommonContentService.Audio.Silence.CreateInstance();
+            _avatarDamaged = CommonContentService.Audio.Silence.CreateInstance();
+        }
+
+        /// <summary>
+        /// Gets the avatar made last with the index, or null when there is none.
+        /// </summary>
+        public static Avatar GetAvatar(int avatarIndex)
+        {
+            return _avatars[avatarIndex];
+        }
+
         #endregion
 
         #region Public Properties
@@ -83,7 +114,7 @@ namespace GARTAREN.Roguelike
             }
         }
 
-        public float GCDRemaining { get; }
+        public float GCDRemaining { get { return MathHelper.Max(0f, (float)(GlobalCooldownEndTime - GameTimeService.Instance.GameTime.TotalGameTime).TotalSeconds); } }
 		#endregion
 
 		#region Private Classes, Constructors, and Methods
@@ -99,6 +130,24 @@ namespace GARTAREN.Roguelike
 			UpdateModel_HealingTowers();
 			base.OnMapOrLocationChanged();
         }
+        /// <summary>
+        /// Aggravates the healing towers that the avatar has come within aggro distance of.
+        /// </summary>
+        private void UpdateModel_HealingTowers()
+        {
+            if (!CanAggroMonster)
+            {
+                return;
+            }
+            foreach (Creature monster in MonsterFactoryService.Instance.Monsters)
+            {
+                HealingTower healingTower = monster as HealingTower;
+                if (healingTower != null && Vector3.Distance(healingTower.Translation, Translation) <= Monster.MAXAGGRODISTANCE * Map.TILESIZE)
+                {
+                    healingTower.IsAggro = true;
+                }
+            }
+        }
         protected override void Dead()
         {
             ComboPoints = 0;
@@ -109,6 +158,18 @@ namespace GARTAREN.Roguelike
 				_heartbeat.Stop();
 			}
             base.Dead();
+        }
+        /// <summary>
+        /// Moves the focus to the avatar with the index (wrapped around the five): the others lose it and the camera follows it.
+        /// </summary>
+        public static void Focus(int avatarIndex)
+        {
+            avatarIndex = (avatarIndex + _avatars.Length) % _avatars.Length;
+            foreach (Avatar avatar in _avatars)
+            {
+                avatar.IsFocused = avatar._avatarIndex == avatarIndex;
+            }
+            Services.CameraService.AttachCameraToTileItem(_avatars[avatarIndex]);
         }
 		#endregion
 	}

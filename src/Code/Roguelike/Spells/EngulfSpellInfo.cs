@@ -23,6 +23,10 @@ namespace GARTAREN.Roguelike {
 		public override float ManaCost { get { return MANACOST; } }
 		public override CanCastAgainst CanCastAgainst { get { return CANCASTAGAINST; } }
 		
+		public override Spell CreateSpell(Sentient owner, float value) {
+			return new EngulfSpell(owner, this, value);
+		}
+
 		sealed class EngulfSpell : Spell {
 			
 			float _value;

@@ -1,7 +1,7 @@
 using Microsoft.Xna.Framework;
 
 namespace GARTAREN.Roguelike {
-  public sealed class AvatarFocusThreeSpellInfo : CoExistSpellInfo {
+  public sealed partial class AvatarFocusThreeSpellInfo : CoExistSpellInfo {
     private const string DESCRIPTION = "";
     private const string BUFFDESCRIPTION = "";
     private const int CASTTIME = 0;

@@ -109,10 +109,19 @@ namespace GARTAREN.Roguelike {
       }
     }
 
+    public override Spell CreateSpell(Sentient owner, float value) {
+      return new Blizzard3Spell(owner, this, value);
+    }
+
     private sealed class Blizzard3Spell : Spell {
       private float _value;
       private Tile[] _tiles;
       private SoundEffectInstance _sound;
+
+      public Blizzard3Spell(Sentient owner, SpellInfo logicalSpellInfo, float value)
+        : base(owner, logicalSpellInfo) {
+        _value = value;
+      }
 
       protected override void OnUpdate_IsTargeting() {
         SetCasterAnimation(HeroAnimations.BlizDuration);

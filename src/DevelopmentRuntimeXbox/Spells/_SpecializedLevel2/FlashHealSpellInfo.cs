@@ -58,6 +58,10 @@ namespace GARTAREN.Roguelike {
       }
     }
 
+    public override Spell CreateSpell(Sentient owner, float value) {
+      return new FlashHealSpell(owner, this, value);
+    }
+
     private sealed class FlashHealSpell : Spell {
       private float _value;
       private bool _queuedCasting;

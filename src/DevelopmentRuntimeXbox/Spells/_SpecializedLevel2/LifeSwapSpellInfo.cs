@@ -90,6 +90,10 @@ namespace GARTAREN.Roguelike {
       }
     }
 
+    public override Spell CreateSpell(Sentient owner, float value) {
+      return new LifeSwapSpell(owner, this, value);
+    }
+
     private sealed class LifeSwapSpell : Spell {
       private float _value;
 

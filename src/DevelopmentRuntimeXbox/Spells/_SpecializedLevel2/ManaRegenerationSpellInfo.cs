@@ -1,7 +1,7 @@
 using Microsoft.Xna.Framework;
 
 namespace GARTAREN.Roguelike {
-  public sealed class ManaRegenerationSpellInfo : CoExistSpellInfo {
+  public sealed partial class ManaRegenerationSpellInfo : CoExistSpellInfo {
     private const string FRIENDLYNAME = "";
     private const string DESCRIPTION = "";
     private const string BUFFDESCRIPTION = "";

@@ -108,10 +108,19 @@ namespace GARTAREN.Roguelike {
       }
     }
 
+    public override Spell CreateSpell(Sentient owner, float value) {
+      return new MeteorShower2Spell(owner, this, value);
+    }
+
     private sealed class MeteorShower2Spell : Spell {
       private float _value;
       private Tile[] _tiles;
       private SoundEffectInstance _sound;
+
+      public MeteorShower2Spell(Sentient owner, SpellInfo logicalSpellInfo, float value)
+        : base(owner, logicalSpellInfo) {
+        _value = value;
+      }
 
       protected override void OnUpdate_IsTargeting() {
         SetCasterAnimation(HeroAnimations.BlizDuration);

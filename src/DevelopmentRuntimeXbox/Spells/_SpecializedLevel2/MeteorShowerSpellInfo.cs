@@ -89,6 +89,10 @@ namespace GARTAREN.Roguelike {
       }
     }
 
+    public override Spell CreateSpell(Sentient owner, float value) {
+      return new MeteorShowerSpell(owner, this, value);
+    }
+
     private sealed class MeteorShowerSpell : Spell {
       private float _value;
       private Tile[] _tiles;

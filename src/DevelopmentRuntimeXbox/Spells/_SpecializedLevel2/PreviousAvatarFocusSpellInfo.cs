@@ -51,5 +51,29 @@ namespace GARTAREN.Roguelike {
         return CANCASTAGAINST;
       }
     }
+
+    public override Spell CreateSpell(Sentient owner, float value) {
+      return new PreviousAvatarFocusSpell(owner, this);
+    }
+
+    private sealed class PreviousAvatarFocusSpell : CoExistSpell {
+      public PreviousAvatarFocusSpell(Sentient owner, CoExistSpellInfo logicalSpellInfo)
+        : base(owner, logicalSpellInfo) {
+      }
+
+      // The focus moves even when the focused avatar is dead, silenced or busy.
+      protected override bool CanTarget_get() {
+        return true;
+      }
+
+      protected override bool CanCast_get() {
+        return true;
+      }
+
+      protected override void OnCast() {
+        Avatar.Focus(((Avatar)Caster).AvatarIndex - 1);
+        base.OnCast();
+      }
+    }
   }
 }

@@ -58,6 +58,10 @@ namespace GARTAREN.Roguelike {
       }
     }
 
+    public override Spell CreateSpell(Sentient owner, float value) {
+      return new ShieldSlamSpell(owner, this, value);
+    }
+
     private sealed class ShieldSlamSpell : Spell {
       private float _value;
 

@@ -58,12 +58,28 @@ namespace GARTAREN.Roguelike {
       }
     }
 
+    public override Spell CreateSpell(Sentient owner, float value) {
+      TranslationSpell spell = new TranslationSpell(this);
+      spell.Reset(owner);
+      return spell;
+    }
+
     private sealed class TranslationSpell : CoExistSpell {
       private float _value;
 
       public TranslationSpell(CoExistSpellInfo logicalSpellInfo)
         : base(logicalSpellInfo) {
         _value = 1;
+      }
+
+      // moves the caster _value tiles the way it faces; a tile outside the map is refused
+      protected override void OnCast() {
+        Map map = GameplayScreen.CurrentMap;
+        Tile tile = GameplayScreen.GetNextTile(map, map.GetTile(Caster.Index), Caster.Orientation, (int)_value);
+        if (tile != null) {
+          GameplayScreen.PlaceOnTile(Caster, tile);
+        }
+        base.OnCast();
       }
     }
   }

@@ -17,6 +17,11 @@ namespace GARTAREN.Roguelike
         private const CanCastAgainst CANCASTAGAINST = CanCastAgainst.NA;
         private const bool ISCHANNELED = true;
 
+        public override Spell CreateSpell(Sentient owner, float value)
+        {
+            return new Blizzard2Spell(owner, this, value);
+        }
+
         sealed class Blizzard2Spell : Spell
         {
             float _value;

@@ -9,6 +9,11 @@ namespace GARTAREN.Roguelike
     {
         #region SpellInfo logic
 
+        public override Spell CreateSpell(Sentient owner, float value)
+        {
+            return new FireballSpell(owner, this, value);
+        }
+
         private sealed class FireballSpell : Spell
         {
             private float _value;

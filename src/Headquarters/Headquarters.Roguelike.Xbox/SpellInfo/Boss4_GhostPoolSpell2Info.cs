@@ -31,6 +31,11 @@ namespace GARTAREN.Roguelike
 
         #endregion
 
+        public override Spell CreateSpell(Sentient owner, float value)
+        {
+            return new Boss4_GhostPoolSpell2(owner, this, value);
+        }
+
         #region Classes
 
         public sealed class Boss4_GhostPoolSpell2 : Spell
@@ -52,6 +57,16 @@ namespace GARTAREN.Roguelike
             private bool _shouldPlaySound;
 
             private int _avatarIndex;
+
+            #endregion
+
+            #region Constructors
+
+            public Boss4_GhostPoolSpell2(Sentient owner, SpellInfo logicalSpellInfo, float value)
+                : base(owner, logicalSpellInfo)
+            {
+                _value = value;
+            }
 
             #endregion
 

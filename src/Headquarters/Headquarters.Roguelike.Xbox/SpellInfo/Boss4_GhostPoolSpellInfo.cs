@@ -60,6 +60,16 @@ namespace GARTAREN.Roguelike
 
             #endregion
 
+            #region Constructors
+
+            public Boss4_GhostPoolSpell(SpellInfo logicalSpellInfo, float value)
+                : base(logicalSpellInfo)
+            {
+                _value = value;
+            }
+
+            #endregion
+
             #region Inheritance
 
             protected override void OnUpdate_IsCasting()
@@ -199,6 +209,10 @@ namespace GARTAREN.Roguelike
 
         public sealed override Spell CreateSpell(Sentient owner, float value)
         {
+            if (_spellInstance == null)
+            {
+                _spellInstance = new Boss4_GhostPoolSpell(this, value);
+            }
             _spellInstance.Reset(owner);
             return _spellInstance;
         }

@@ -18,6 +18,11 @@ namespace GARTAREN.Roguelike
         {
         }
 
+        public HealingTower(bool isInPool)
+        {
+            IsInPool = isInPool;
+        }
+
 
         #region Properties
         public override bool IsInCombat { get { return true; } }

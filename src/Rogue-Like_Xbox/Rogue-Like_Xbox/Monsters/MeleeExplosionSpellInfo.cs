@@ -32,6 +32,11 @@ namespace GARTAREN.Roguelike
         #endregion
 
 
+        public override Spell CreateSpell(Sentient owner, float value)
+        {
+            return new MeleeExplosionSpell(owner, this, value);
+        }
+
         private sealed class MeleeExplosionSpell : Spell
         {
             private float _value;

@@ -33,6 +33,38 @@ namespace GARTAREN.Roguelike
         public override bool CanCastWhileTranslating { get { return true; } }
         public override bool ClearOnDeath { get { return CLEARONDEATH; } }
         #endregion
+
+        #region Spells
+
+        public override Spell CreateSpell(Sentient owner, float value)
+        {
+            return new Monster_FireTrailSpell(owner, this);
+        }
+
+        private sealed class Monster_FireTrailSpell : CoExistSpell
+        {
+            private const float FIREDAMAGE = 5.0f;
+
+            public Monster_FireTrailSpell(Sentient owner, CoExistSpellInfo logicalSpellInfo)
+                : base(owner, logicalSpellInfo)
+            {
+            }
+
+            // sets the caster's tile on fire: the avatars standing on it burn
+            protected override void OnCast()
+            {
+                for (int i = 0; i < 5; i++)
+                {
+                    Avatar avatar = Avatar.GetAvatar(i);
+                    if (avatar != null && avatar.Index == Caster.Index)
+                    {
+                        avatar.Health.ApplyValue(avatar.Health - FIREDAMAGE, this);
+                    }
+                }
+                base.OnCast();
+            }
+        }
+        #endregion
     }
     #endregion
 }

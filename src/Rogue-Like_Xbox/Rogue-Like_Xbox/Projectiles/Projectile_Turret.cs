@@ -36,6 +36,16 @@ namespace GARTAREN.Roguelike
             Translation = translation;
         }
 
+        /// <summary>
+        /// Makes the projectile's quad where it now is.
+        /// </summary>
+        private void CreateVertexBuffer()
+        {
+            _indices = QuadIndices;
+            Vector3 halfWidth = new Vector3(Map.TILESIZE / 2.0f, 0.0f, 0.0f);
+            SetBuffers(CreateQuad(Translation - halfWidth, Translation + halfWidth, Map.TILESIZE), _indices);
+        }
+
         protected override void OnMapOrLocationChanged()
         {
             CreateVertexBuffer();

@@ -21,6 +21,37 @@ namespace GARTAREN.Roguelike
         public override float ManaCost { get { return MANACOST; } }
         public override CanCastAgainst CanCastAgainst { get { return CANCASTAGAINST; } }
         #endregion
+
+        #region Spells
+
+        public override Spell CreateSpell(Sentient owner, float value)
+        {
+            return new MovingToSpell(owner, this, value);
+        }
+
+        private sealed class MovingToSpell : CoExistSpell
+        {
+            private float _value;
+
+            public MovingToSpell(Sentient owner, CoExistSpellInfo logicalSpellInfo, float value)
+                : base(owner, logicalSpellInfo)
+            {
+                _value = value;
+            }
+
+            protected override bool CanTargetSentient(Sentient sentient)
+            {
+                return sentient is Avatar;
+            }
+
+            // the value is the index of the tile (a tile outside the map clears the mark)
+            protected override void OnCast()
+            {
+                ((Avatar)Caster).MovingToTile = GameplayScreen.CurrentMap.GetTile((int)_value);
+                base.OnCast();
+            }
+        }
+        #endregion
     }
     #endregion
 }

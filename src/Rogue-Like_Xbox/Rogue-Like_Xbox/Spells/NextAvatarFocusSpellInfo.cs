@@ -21,6 +21,39 @@ namespace GARTAREN.Roguelike
         public override float ManaCost { get { return MANACOST; } }
         public override CanCastAgainst CanCastAgainst { get { return CANCASTAGAINST; } }
         #endregion
+
+        #region Spells
+
+        public override Spell CreateSpell(Sentient owner, float value)
+        {
+            return new NextAvatarFocusSpell(owner, this);
+        }
+
+        private sealed class NextAvatarFocusSpell : CoExistSpell
+        {
+            public NextAvatarFocusSpell(Sentient owner, CoExistSpellInfo logicalSpellInfo)
+                : base(owner, logicalSpellInfo)
+            {
+            }
+
+            // The focus moves even when the focused avatar is dead, silenced or busy.
+            protected override bool CanTarget_get()
+            {
+                return true;
+            }
+
+            protected override bool CanCast_get()
+            {
+                return true;
+            }
+
+            protected override void OnCast()
+            {
+                Avatar.Focus(((Avatar)Caster).AvatarIndex + 1);
+                base.OnCast();
+            }
+        }
+        #endregion
     }
     #endregion
 }

@@ -23,6 +23,39 @@ namespace GARTAREN.Roguelike
 
         public override DuplicateSpellBehavior DuplicateSpellBehavior { get { return DuplicateSpellBehavior.AllowDuplicates; } }
         #endregion
+
+        #region Spells
+
+        public override Spell CreateSpell(Sentient owner, float value)
+        {
+            return new ToggleCameraZoomSpell(owner, this);
+        }
+
+        private sealed class ToggleCameraZoomSpell : CoExistSpell
+        {
+            public ToggleCameraZoomSpell(Sentient owner, CoExistSpellInfo logicalSpellInfo)
+                : base(owner, logicalSpellInfo)
+            {
+            }
+
+            protected override bool CanTarget_get()
+            {
+                return true;
+            }
+
+            protected override bool CanCast_get()
+            {
+                return true;
+            }
+
+            protected override void OnCast()
+            {
+                CameraBase camera = Services.CameraService.CurrentCamera;
+                camera.IsZoomedIn = !camera.IsZoomedIn;
+                base.OnCast();
+            }
+        }
+        #endregion
     }
     #endregion
 }

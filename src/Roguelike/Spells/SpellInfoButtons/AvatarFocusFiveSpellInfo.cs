@@ -28,5 +28,38 @@ namespace GARTAREN.Roguelike
 
         public override CanCastAgainst CanCastAgainst { get { return CANCASTAGAINST; } }
 		#endregion
+
+        #region Spells
+
+        public override Spell CreateSpell(Sentient owner, float value)
+        {
+            return new AvatarFocusFiveSpell(owner, this);
+        }
+
+        private sealed class AvatarFocusFiveSpell : CoExistSpell
+        {
+            public AvatarFocusFiveSpell(Sentient owner, CoExistSpellInfo logicalSpellInfo)
+                : base(owner, logicalSpellInfo)
+            {
+            }
+
+            // The focus moves even when the focused avatar is dead, silenced or busy.
+            protected override bool CanTarget_get()
+            {
+                return true;
+            }
+
+            protected override bool CanCast_get()
+            {
+                return true;
+            }
+
+            protected override void OnCast()
+            {
+                Avatar.Focus(4);
+                base.OnCast();
+            }
+        }
+        #endregion
 	}
 }

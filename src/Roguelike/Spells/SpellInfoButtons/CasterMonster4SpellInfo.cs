@@ -39,6 +39,11 @@ namespace GARTAREN.Roguelike
 
 		#region Private Classes, Constructors, and Methods
 
+        public override Spell CreateSpell(Sentient owner, float value)
+        {
+            return new CasterMonster4Spell(owner, this, value);
+        }
+
 		private sealed class CasterMonster4Spell : Spell
         {
             #region Private Fields
@@ -46,6 +51,12 @@ namespace GARTAREN.Roguelike
             private float _value;
 
             #endregion
+
+            public CasterMonster4Spell(Sentient owner, SpellInfo logicalSpellInfo, float value)
+                : base(owner, logicalSpellInfo)
+            {
+                _value = value;
+            }
         }
 
         #endregion

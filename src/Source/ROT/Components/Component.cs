@@ -1,10 +1,35 @@
 using System;
 using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Graphics;
 
 namespace GARTAREN.Roguelike
 {
     public abstract partial class Component
     {
+        public Vector3 Translation;
+
+        public Vector3 Rotation;
+
+        public int Orientation;
+
+        protected Vector3 _originalTranslation;
+
+        protected Vector3 _destTranslation;
+
+        protected Vector3 _startLocation;
+
+        protected Vector3 _endLocation;
+
+        protected TimeSpan _startTime;
+
+        protected TimeSpan _endTime;
+
+        protected VertexBuffer _vertexBuffer;
+
+        protected IndexBuffer _indexBuffer;
+
+        private System.Type _componentType;
+
         private bool _hasInitialized;
 
         private bool _hasUpdatedModel;
@@ -72,6 +97,46 @@ namespace GARTAREN.Roguelike
         public Component()
         {
             IgnorePause = false;
+        }
+
+        /// <summary>
+        /// The indices of a quad made by CreateQuad.
+        /// </summary>
+        protected static readonly ushort[] QuadIndices = { 0, 1, 2, 2, 1, 3 };
+
+        /// <summary>
+        /// Makes a flat quad, facing up, that runs from one point to another and is width wide.
+        /// </summary>
+        protected static VertexPositionNormalTexture[] CreateQuad(Vector3 from, Vector3 to, float width)
+        {
+            Vector3 side = Vector3.Cross(Vector3.Normalize(to - from), Vector3.Up) * (width / 2.0f);
+            return new VertexPositionNormalTexture[]
+            {
+                new VertexPositionNormalTexture(from - side, Vector3.Up, new Vector2(0.0f, 0.0f)),
+                new VertexPositionNormalTexture(from + side, Vector3.Up, new Vector2(1.0f, 0.0f)),
+                new VertexPositionNormalTexture(to - side, Vector3.Up, new Vector2(0.0f, 1.0f)),
+                new VertexPositionNormalTexture(to + side, Vector3.Up, new Vector2(1.0f, 1.0f))
+            };
+        }
+
+        /// <summary>
+        /// Replaces the vertex and index buffers with ones that hold the vertexes and indices.
+        /// </summary>
+        protected void SetBuffers(VertexPositionNormalTexture[] vertexes, ushort[] indices)
+        {
+            GraphicsDevice graphicsDevice = ComponentManagerService.Instance.Game.GraphicsDevice;
+            if (_vertexBuffer != null)
+            {
+                _vertexBuffer.Dispose();
+            }
+            _vertexBuffer = new VertexBuffer(graphicsDevice, typeof(VertexPositionNormalTexture), vertexes.Length, BufferUsage.WriteOnly);
+            _vertexBuffer.SetData(vertexes);
+            if (_indexBuffer != null)
+            {
+                _indexBuffer.Dispose();
+            }
+            _indexBuffer = new IndexBuffer(graphicsDevice, IndexElementSize.SixteenBits, indices.Length, BufferUsage.WriteOnly);
+            _indexBuffer.SetData(indices);
         }
 
         public virtual void Initialize()

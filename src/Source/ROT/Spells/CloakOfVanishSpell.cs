@@ -104,6 +104,11 @@ namespace GARTAREN.Roguelike
             }
         }
 
+        public override Spell CreateSpell(Sentient owner, float value)
+        {
+            return new CloakOfVanishSpell(owner, this, value);
+        }
+
         #region Spell
         private sealed class CloakOfVanishSpell : Spell
         {

@@ -110,6 +110,11 @@ namespace GARTAREN.Roguelike
             }
         }
 
+        public override Spell CreateSpell(Sentient owner, float value)
+        {
+            return new ConeOfColdSpell(owner, this, value);
+        }
+
         #region Spell
         private sealed class ConeOfColdSpell : Spell
         {

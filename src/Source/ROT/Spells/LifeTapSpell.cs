@@ -126,6 +126,11 @@ namespace GARTAREN.Roguelike
             }
         }
 
+        public override Spell CreateSpell(Sentient owner, float value)
+        {
+            return new LifeTapSpell(owner, this, value);
+        }
+
         private sealed class LifeTapSpell : Spell
         {
             private float _value;

@@ -138,6 +138,10 @@ namespace GARTAREN.Roguelike
 
         public sealed override Spell CreateSpell(Sentient owner, float value)
         {
+            if (_spellInstance == null)
+            {
+                _spellInstance = new Monster_FireRingSpell(this, value);
+            }
             _spellInstance.Reset(owner);
             return _spellInstance;
         }

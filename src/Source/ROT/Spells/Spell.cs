@@ -141,12 +141,12 @@ namespace GARTAREN.Roguelike
         /// <summary>
         /// Gets the time left until the spell has been cast
         /// </summary>
-        public float TimeLeftUntilCastIsCompleteInMilliseconds { get; }
+        public float TimeLeftUntilCastIsCompleteInMilliseconds { get { return this._castStartTime.HasValue ? Math.Max(0f, this.MillisecondsToCast - (float)(GameTimeService.Instance.GameTime.TotalGameTime - this._castStartTime.Value).TotalMilliseconds) : this.MillisecondsToCast; } }
 
         /// <summary>
         /// Gets the time expired since the spell has been cast
         /// </summary>
-        public float TimeSinceCastCompletedInMilliseconds { get; }
+        public float TimeSinceCastCompletedInMilliseconds { get { return this._castCompletedTime.HasValue ? (float)(GameTimeService.Instance.GameTime.TotalGameTime - this._castCompletedTime.Value).TotalMilliseconds : 0f; } }
 
         /// <summary>
         /// Gets the current state of the spell

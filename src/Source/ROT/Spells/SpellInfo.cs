@@ -14,6 +14,11 @@ namespace GARTAREN.Roguelike
         /// </summary>
         private const float SPELLINFOSCRRENWIDTH = 672;
 
+        /// <summary>
+        /// The global cooldown that casting a spell which triggers it starts.
+        /// </summary>
+        private readonly TimeSpan _globalCooldown = TimeSpan.FromSeconds(1.5);
+
         //
         // Summary:
         //     Gets the friendly name of the action

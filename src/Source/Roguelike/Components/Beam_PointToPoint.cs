@@ -13,6 +13,16 @@ namespace GARTAREN.Roguelike
         private VertexPositionNormalTexture[] Vertexes;
         private TileItem _sentientItem;
 
+        /// <summary>
+        /// Makes the beam's quad, Radius wide, from the beam to the item it reaches.
+        /// </summary>
+        private void CreateBuffers()
+        {
+            Indices = QuadIndices;
+            Vertexes = CreateQuad(Translation, _sentientItem.Translation, Radius);
+            SetBuffers(Vertexes, Indices);
+        }
+
         public override void Initialize()
         {
             this.CreateBuffers();

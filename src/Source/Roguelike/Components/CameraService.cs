@@ -31,6 +31,18 @@ namespace GARTAREN.Roguelike
                 this._currentCamera = value;
             }
         }
+        /// <summary>
+        /// Makes the camera follow the tile item (a free-look camera gives way to one that follows).
+        /// </summary>
+        public void AttachCameraToTileItem(TileItem tileItem)
+        {
+            if (this.CurrentCamera == null || this.CurrentCamera is FreeLookCamera)
+            {
+                this.CurrentCamera = new CameraBase();
+            }
+            this.CurrentCamera.TileItem = tileItem;
+        }
+
         public void DetachCameraFromTileItem(Vector3 position, Vector3 rotation)
         {
             this.CurrentCamera = new FreeLookCamera(position, rotation);

@@ -11,7 +11,18 @@ namespace GARTAREN.Roguelike
 
         public readonly InputConfigs InputConfigs;
 
+        /// <summary>
+        /// The players in the game; PlayerIndexes[0] is the controlling player, chosen by AttractScreen (null until then).
+        /// </summary>
         public PlayerIndex?[] PlayerIndexes;
+
+        private InputService()
+        {
+            _inputState = new InputState();
+            InputConfigs = new InputConfigs();
+            PlayerIndexes = new PlayerIndex?[InputState.MAXINPUTS];
+            IgnorePause = true;
+        }
 
         public static InputService Instance
         {

@@ -21,5 +21,12 @@ namespace GARTAREN.Roguelike
         {
 
         }
+
+        public ShockRing(ModelData modelData, Vector3 translation, bool isFastRing)
+        {
+            ModelData = modelData;
+            Translation = translation;
+            _isFastRing = isFastRing;
+        }
     }
 }

@@ -5,6 +5,7 @@ namespace GARTAREN.Roguelike {
     using global::System.IO;
     using global::System.Threading;
     using Microsoft.Xna.Framework;
+    using Microsoft.Xna.Framework.Audio;
     using Microsoft.Xna.Framework.Content;
     using Microsoft.Xna.Framework.Graphics;
     using Microsoft.Xna.Framework.Storage;
@@ -34,9 +35,52 @@ namespace GARTAREN.Roguelike {
             LoadContentForMenu();
         }
 
+        /// <summary>
+        /// Once a screen sets ShouldLoadStage, loads the game content on a worker thread (IsGameContentLoading);
+        /// IsGameContentLoaded turns true on the first frame after it is done.
+        /// </summary>
+        public override void UpdateModel() {
+            if (ShouldLoadStage && !IsGameContentLoading && !IsGameContentLoaded) {
+                ShouldLoadStage = false;
+                IsGameContentLoading = true;
+                ThreadPool.QueueUserWorkItem(LoadGameContent);
+            }
+            if (IsGameContentLoading && _isGameContentLoaded_Private) {
+                IsGameContentLoading = false;
+                IsGameContentLoaded = true;
+            }
+            base.UpdateModel();
+        }
+
         #endregion
 
+        private readonly Fonts _fonts = new Fonts();
+        private readonly Colors _colors = new Colors();
+
+        /// <summary>
+        /// The content the menus need: the font, a 1 x 1 white texture and a silent sound (the placeholders for missing art).
+        /// </summary>
+        private void LoadContentForMenu() {
+            Game game = ComponentManagerService.Instance.Game;
+            Fonts.Font = game.Content.Load<SpriteFont>("Font");
+            Textures.White = new Texture2D(game.GraphicsDevice, 1, 1);
+            Textures.White.SetData(new[] { Color.White });
+            Audio.Silence = new SoundEffect(new byte[4410], 22050, AudioChannels.Mono);
+            Button._menuMove = Audio.Silence.CreateInstance();
+        }
+
+        private void LoadGameContent(object state) {
+            _fonts.LoadContentForGame();
+            _colors.LoadContentForGame();
+            _isGameContentLoaded_Private = true;
+        }
+
         public class Fonts {
+            /// <summary>
+            /// The SpriteFont all text is drawn with (content "Font", DejaVu Sans 20).
+            /// </summary>
+            public static SpriteFont Font;
+
             public void LoadContentForGame() {
             }
 
@@ -51,6 +95,31 @@ namespace GARTAREN.Roguelike {
         }
 
         public partial class Colors {
+            // The colours the screens draw with.
+            public static readonly Color MenuNotSelected = Color.Gray;
+            public static readonly Color MenuSelected = Color.White;
+            public static readonly Color MenuDisabled = Color.DimGray;
+            public static readonly Color Red = Color.Red;
+            public static readonly Color Yellow = Color.Yellow;
+            public static readonly Color Black = Color.Black;
+            public static readonly Color Green = Color.Green;
+
+            // The brightness of each colour (0 dark .. 1 full), as the getters below read it.
+            private readonly float _menu_NotSelected = 0.5f;
+            private readonly float _menu_Selected = 1f;
+            private readonly float _menu_Disabled = 0.4f;
+            private readonly float _red = 1f;
+            private readonly float _yellow = 1f;
+            private readonly float _black = 0f;
+            private readonly float _green = 1f;
+
+            private static readonly Colors _instance = new Colors();
+
+            // The getters cast their modifier to Colors: every modifier reads the one shared set of colours.
+            public static explicit operator Colors(ComplexTypeModifier<float> e) {
+                return _instance;
+            }
+
             [global::System.Runtime.CompilerServices.IndexerName("Menu_NotSelected")]
             public float this[ComplexTypeModifier<float> e] => ((Colors)e)._menu_NotSelected;
             public float get_Menu_Selected(ComplexTypeModifier<float> e) {
@@ -82,6 +151,11 @@ namespace GARTAREN.Roguelike {
         }
 
         public class Textures {
+            /// <summary>
+            /// A 1 x 1 white texture: the placeholder for missing textures, and for drawing plain rectangles.
+            /// </summary>
+            public static Texture2D White;
+
             public void Uninitialize() {
             }
 
@@ -128,6 +202,11 @@ namespace GARTAREN.Roguelike {
         }
 
         public class Audio {
+            /// <summary>
+            /// A silent sound (0.1 s): the placeholder for missing sounds.
+            /// </summary>
+            public static SoundEffect Silence;
+
             public Audio() {
             }
 

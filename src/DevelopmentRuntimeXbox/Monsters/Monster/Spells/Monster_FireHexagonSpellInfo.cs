@@ -96,6 +96,10 @@ namespace GARTAREN.Roguelike {
       }
     }
 
+    public override Spell CreateSpell(Sentient owner, float value) {
+      return new Monster_FireHexagonSpell(owner, this, value);
+    }
+
     private sealed class Monster_FireHexagonSpell : Spell {
       private float _value;
       private bool _queuedCasting;

@@ -27,6 +27,23 @@ namespace GARTAREN.Roguelike
 
         private float _rotY;
 
+        /// <summary>
+        /// The placeholder mesh of the life leech.
+        /// </summary>
+        private static ModelData _lifeLeech;
+
+        /// <summary>
+        /// Draws the life the pool leeches: a red mesh turning over the pool.
+        /// </summary>
+        private void DrawLeechLife()
+        {
+            if (_lifeLeech == null)
+            {
+                _lifeLeech = ModelData.CreateBox(0.5f * Map.TILESIZE);
+            }
+            _lifeLeech.Draw(Matrix.CreateRotationY(_rotY) * Matrix.CreateTranslation(Translation), CommonContentService.Textures.White, BlendState.Additive, Color.Red.ToVector3(), 1.0f);
+        }
+
         public override void DrawView()
         {
             if (!IsInPool && IsCausingDamage)

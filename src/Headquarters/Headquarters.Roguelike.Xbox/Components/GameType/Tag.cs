@@ -4,6 +4,8 @@ namespace GARTAREN.Roguelike
 {
     public partial class Tag
     {
+        private readonly List<Tag> _inherits = new List<Tag>();
+
         public List<Tag> Inherits
         {
             get

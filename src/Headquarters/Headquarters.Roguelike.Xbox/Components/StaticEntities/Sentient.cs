@@ -40,6 +40,39 @@ namespace GARTAREN.Roguelike
         private bool _isStealthed;
         public int Level;
 
+        private readonly ComplexSingle _health;
+        private readonly ComplexSingle _maxHealth;
+        private readonly ComplexSingle _mana;
+        private readonly ComplexSingle _maxMana;
+        private readonly ComplexBool _canCast;
+        private readonly ComplexBool _isIncapacitated;
+        private readonly ComplexBool _isStunned;
+        private readonly ComplexBool _isConfused;
+        private readonly ComplexBool _isFeared;
+        private readonly ComplexBool _isImmobilized;
+        private readonly ComplexBool _isSilenced;
+
+        /// <summary>
+        /// Whether the sentient has died (its health reached zero) and not been reset since.
+        /// </summary>
+        private bool _isDead;
+
+        public Sentient()
+        {
+            _health = new ComplexSingle(this);
+            _maxHealth = new ComplexSingle(this);
+            _mana = new ComplexSingle(this);
+            _maxMana = new ComplexSingle(this);
+            _canCast = new ComplexBool(this);
+            _canCast.UnmodifiedSet(true);
+            _isIncapacitated = new ComplexBool(this);
+            _isStunned = new ComplexBool(this);
+            _isConfused = new ComplexBool(this);
+            _isFeared = new ComplexBool(this);
+            _isImmobilized = new ComplexBool(this);
+            _isSilenced = new ComplexBool(this);
+        }
+
         /// <summary>
         ///     Gets whether the sentient is in combat.
         /// </summary>
@@ -195,6 +228,52 @@ namespace GARTAREN.Roguelike
             {
                 return _isSilenced;
             }
+        }
+
+        /// <summary>
+        /// Gets whether the sentient has died and has not been reset since.
+        /// </summary>
+        public bool IsDead
+        {
+            get
+            {
+                return _isDead;
+            }
+        }
+
+        /// <summary>
+        /// Returns the sentient to how it spawns: alive, at full health and mana, not frozen.
+        /// </summary>
+        public virtual void Reset()
+        {
+            _health.UnmodifiedSet(_maxHealth);
+            _mana.UnmodifiedSet(_maxMana);
+            IsFrozen = false;
+            _isDead = false;
+        }
+
+        /// <summary>
+        /// Runs the sentient's spells, then the living sentient, or lets it die once its health has run out.
+        /// </summary>
+        public override void UpdateModel()
+        {
+            UpdateCurrentlyCasting();
+            UpdateModel_Spells();
+            if (!_isDead)
+            {
+                if (_maxHealth > 0.0f && _health <= 0.0f)
+                {
+                    _isDead = true;
+                    Dying();
+                    ClearSpellsOnDeath();
+                    Dead();
+                }
+                else
+                {
+                    OnUpdateModel_IsAlive();
+                }
+            }
+            base.UpdateModel();
         }
 
         protected virtual void OnUpdateModel_IsAlive()

@@ -6,7 +6,7 @@ namespace GARTAREN.Roguelike
     {
         #region Static Fields
 
-        public static int OUTSIDEOFMAP;
+        public static int OUTSIDEOFMAP = -1;
 
         #endregion
 
@@ -35,9 +35,13 @@ namespace GARTAREN.Roguelike
             {
                 return _index;
             }
-            private set
+            set
             {
-                _index = value;
+                if (_index != value)
+                {
+                    _index = value;
+                    OnMapOrLocationChanged();
+                }
             }
         }
 

@@ -24,6 +24,11 @@ namespace GARTAREN.Roguelike
         public override bool DoesTriggerGCD { get { return false; } }
         #endregion
 
+        public override Spell CreateSpell(Sentient owner, float value)
+        {
+            return new Boss1SummonSpell(owner, this, value);
+        }
+
         public sealed class Boss1SummonSpell : Spell
         {
             #region Fields

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace GARTAREN.Roguelike
 {
     #region Boss1SummonTurretSpellInfo
@@ -52,6 +54,8 @@ namespace GARTAREN.Roguelike
 
             private bool _queuedCasting;
             private bool _queuedCasted;
+
+            private readonly List<Projectile_Turret> _turrets = new List<Projectile_Turret>();
             #endregion
 
             #region Constructors
@@ -119,6 +123,18 @@ namespace GARTAREN.Roguelike
                 Summon_Turret(874);
                 Summon_Turret(3883);
                 Summon_Turret(2314);
+            }
+
+            /// <summary>
+            /// Puts a new turret on the tile with the index, active.
+            /// </summary>
+            private void Summon_Turret(int tileIndex)
+            {
+                Projectile_Turret turret = new Projectile_Turret();
+                turret.Reset_Translation(GameplayScreen.CurrentMap.GetTile(tileIndex).Translation);
+                turret.Index = tileIndex;
+                turret.IsActive = true;
+                _turrets.Add(turret);
             }
             #endregion
         }

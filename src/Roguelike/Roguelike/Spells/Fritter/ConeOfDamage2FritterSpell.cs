@@ -109,6 +109,11 @@ namespace GARTAREN.Roguelike
 
         #endregion
 
+        public override Spell CreateSpell(Sentient owner, float value)
+        {
+            return new ConeOfDamage2FritterSpell(owner, this, value);
+        }
+
         #region ConeOfDamage2FritterSpell Class
 
         private sealed class ConeOfDamage2FritterSpell : Spell

@@ -96,6 +96,12 @@ namespace GARTAREN.Roguelike
         }
 
         #endregion
+
+        public override Spell CreateSpell(Sentient owner, float value)
+        {
+            return new ConeOfDamageFritterSpell(owner, this, value);
+        }
+
         #region ConeOfDamageFritterSpell Class
 
         private sealed class ConeOfDamageFritterSpell : Spell

@@ -111,6 +111,12 @@ namespace GARTAREN.Roguelike
         }
 
         #endregion
+
+        public override Spell CreateSpell(Sentient owner, float value)
+        {
+            return new ConeOfDamage2Spell(owner, this, value);
+        }
+
         #region ConeOfDamage2Spell Class
 
         private sealed class ConeOfDamage2Spell : Spell

@@ -97,6 +97,11 @@ namespace GARTAREN.Roguelike
 
         #endregion
 
+        public override Spell CreateSpell(Sentient owner, float value)
+        {
+            return new ConeOfDamageSpell(owner, this, value);
+        }
+
         #region ConeOfDamageSpell Class
 
         private sealed class ConeOfDamageSpell : Spell

@@ -2,10 +2,20 @@ using System.Xml.Serialization;
 
 namespace GARTAREN.Roguelike
 {
-	public sealed class AvatarFocusThreeSpellInfo : CoExistSpellInfo
+	public sealed partial class AvatarFocusThreeSpellInfo : CoExistSpellInfo
 	{
+		public override Spell CreateSpell(Sentient owner, float value)
+		{
+			return new AvatarFocusThreeSpell(owner, this);
+		}
+
 		private sealed class AvatarFocusThreeSpell : CoExistSpell
 		{
+			public AvatarFocusThreeSpell(Sentient owner, CoExistSpellInfo logicalSpellInfo)
+				: base(owner, logicalSpellInfo)
+			{
+			}
+
 			protected override bool CanTarget_get ()
 			{
 				return true;
@@ -19,6 +29,12 @@ namespace GARTAREN.Roguelike
 			protected override bool CanCast_get()
 			{
 				return true;
+			}
+
+			protected override void OnCast()
+			{
+				Avatar.Focus(2);
+				base.OnCast();
 			}
         }
     }

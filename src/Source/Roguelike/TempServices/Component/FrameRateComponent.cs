@@ -6,6 +6,11 @@ namespace GARTAREN.Roguelike
 {
 	public class FrameRateComponent : DrawableGameComponent
 	{
+        public FrameRateComponent (Game game)
+            : base(game)
+        {
+        }
+
         public override void Update (GameTime gameTime)
         {
         }

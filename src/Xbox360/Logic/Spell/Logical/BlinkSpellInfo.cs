@@ -103,6 +103,10 @@ namespace GARTAREN.Roguelike {
 
         #endregion
 
+        public override Spell CreateSpell(Sentient owner, float value) {
+            return new BlinkSpell(owner, this, value);
+        }
+
         private sealed class BlinkSpell : Spell {
             private readonly float _value;
 

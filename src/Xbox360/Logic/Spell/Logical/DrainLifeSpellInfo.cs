@@ -107,6 +107,10 @@ namespace GARTAREN.Roguelike {
         }
         #endregion
 
+        public override Spell CreateSpell(Sentient owner, float value) {
+            return new DrainLifeSpell(owner, this, value);
+        }
+
         private sealed class DrainLifeSpell : Spell {
             private readonly float _value;
 
@@ -121,6 +125,11 @@ namespace GARTAREN.Roguelike {
             private float _rotY;
 
             private Tag[] _tags;
+
+            public DrainLifeSpell(Sentient owner, SpellInfo logicalSpellInfo, float value)
+                : base(owner, logicalSpellInfo) {
+                _value = value;
+            }
 
             public override void DrawView() {
                 base.DrawView();

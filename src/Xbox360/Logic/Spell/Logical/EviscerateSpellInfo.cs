@@ -68,6 +68,10 @@ namespace GARTAREN.Roguelike {
 
         #endregion
 
+        public override Spell CreateSpell(Sentient owner, float value) {
+            return new EviscerateSpell(owner, this, value);
+        }
+
         private sealed class EviscerateSpell : Spell {
             private readonly float _value;
 

@@ -77,6 +77,10 @@ namespace GARTAREN.Roguelike {
 
         #endregion
 
+        public override Spell CreateSpell(Sentient owner, float value) {
+            return new KidneyShotSpell(owner, this, value);
+        }
+
         private sealed class KidneyShotSpell : Spell {
             private readonly float _value;
 

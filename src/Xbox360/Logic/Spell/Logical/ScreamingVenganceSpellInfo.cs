@@ -90,6 +90,10 @@ namespace GARTAREN.Roguelike {
 
         #endregion
 
+        public override Spell CreateSpell(Sentient owner, float value) {
+            return new ScreamingVenganceSpell(owner, this, value);
+        }
+
         private sealed class ScreamingVenganceSpell : Spell {
             #region Fields
 

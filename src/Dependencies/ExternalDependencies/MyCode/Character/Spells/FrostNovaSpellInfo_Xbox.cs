@@ -32,6 +32,12 @@ namespace GARTAREN.Roguelike
 		public override float DurationInMilliseconds { get { return 20000;} }
 		
 		#endregion
+
+		public override Spell CreateSpell(Sentient owner, float value)
+		{
+			return new FrostNovaSpell(owner, this, value);
+		}
+
 		#region Classes
 		sealed class FrostNovaSpell : Spell
 		{

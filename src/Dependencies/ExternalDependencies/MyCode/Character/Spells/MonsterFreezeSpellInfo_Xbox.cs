@@ -36,6 +36,12 @@ namespace GARTAREN.Roguelike
 		public override bool CanCastBeSlowed { get {return false;} }
 		
 		#endregion
+
+		public override Spell CreateSpell(Sentient owner, float value)
+		{
+			return new MonsterFreezeSpell(owner, this, value);
+		}
+
 		#region Classes
 		sealed class MonsterFreezeSpell : Spell
 		{

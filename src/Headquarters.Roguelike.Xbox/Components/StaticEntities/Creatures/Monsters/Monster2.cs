@@ -54,6 +54,28 @@ namespace GARTAREN.Roguelike
         private Spell _spellFreeze;
         public bool ShouldFreezeOnDeath;
 
+        /// <summary>
+        /// When the monster was last knocked back.
+        /// </summary>
+        public TimeSpan KnockbackedTime;
+        private TimeSpan _knockbackLastTime;
+
+        /// <summary>
+        /// When the monster was last hit by each kind of spell, and when it last played its damage sound.
+        /// </summary>
+        private TimeSpan _blizzardTime;
+        private TimeSpan _coneFTime;
+        private TimeSpan _iceShardTime;
+        private TimeSpan _mShowerTime;
+        private TimeSpan _coneWTime;
+        private TimeSpan _mStrikeTime;
+        private TimeSpan _damageSoundTime;
+
+        /// <summary>
+        /// The colour the monster's texture is drawn in, set by SetTexture from its state.
+        /// </summary>
+        public Color TextureColor = Color.White;
+
         #endregion
 
         #region Constructors
@@ -145,6 +167,45 @@ namespace GARTAREN.Roguelike
         private void UpdateAggrovated()
         {
             OnUpdateAggrovated();
+        }
+
+        /// <summary>
+        /// While alive, the monster acts on its aggro when it has any.
+        /// </summary>
+        protected override void OnUpdateModel_IsAlive()
+        {
+            if (IsInCombat)
+            {
+                UpdateAggrovated();
+            }
+            base.OnUpdateModel_IsAlive();
+        }
+
+        /// <summary>
+        /// Gets the avatar with the highest aggro in the aggro table, or null when no avatar has any.
+        /// </summary>
+        public Avatar GetAggroAvatar()
+        {
+            return GetAggroAvatar(_aggroTable);
+        }
+
+        /// <summary>
+        /// Tints the monster's texture for its state: grey while stunned, light blue while its casting is slowed.
+        /// </summary>
+        private void SetTexture()
+        {
+            if (_isStunned)
+            {
+                TextureColor = Color.Gray;
+            }
+            else if (_isCastSlowed)
+            {
+                TextureColor = Color.LightBlue;
+            }
+            else
+            {
+                TextureColor = Color.White;
+            }
         }
 
         #endregion

@@ -1,3 +1,4 @@
+using System;
 using GARTAREN.Framework;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
@@ -42,6 +43,12 @@ namespace GARTAREN.Roguelike
 
         public Tile _dyingTile;
 
+        /// <summary>
+        /// When the monster last attacked, and when it last chose the tile to attack from.
+        /// </summary>
+        protected TimeSpan _lastAttackedTime;
+        protected TimeSpan _lastUpdateAttackFromTile;
+
         public bool ShouldDrawIcelanceParticles
         {
             get
@@ -55,6 +62,30 @@ namespace GARTAREN.Roguelike
             get
             {
                 return _shouldDrawMeteorParticles;
+            }
+        }
+
+        /// <summary>
+        /// Plays the sound of the monster taking damage.
+        /// </summary>
+        protected virtual void PlayDamageSound()
+        {
+            CommonContentService.Audio.Silence.Play();
+        }
+
+        private void DrawView_MeteorParticle()
+        {
+            if (_shouldDrawMeteorParticles)
+            {
+                DrawView_Particle(Color.OrangeRed.ToVector3());
+            }
+        }
+
+        private void DrawView_IceLanceParticle()
+        {
+            if (_shouldDrawIcelanceParticles)
+            {
+                DrawView_Particle(Color.LightBlue.ToVector3());
             }
         }
 

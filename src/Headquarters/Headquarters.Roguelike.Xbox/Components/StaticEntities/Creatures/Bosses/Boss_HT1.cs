@@ -13,6 +13,16 @@ namespace GARTAREN.Roguelike
 
         protected Boss4_GhostPoolSpellInfo.Boss4_GhostPoolSpell _spellGhostPool;
 
+        /// <summary>
+        /// When the boss last took damage.
+        /// </summary>
+        public TimeSpan LastTimeOfDamage;
+
+        /// <summary>
+        /// When the boss started scaling from its start scale.
+        /// </summary>
+        protected TimeSpan _startScaleTime;
+
         public Boss_HT1()
         {
             LastTimeOfDamage = TimeSpan.Zero;

@@ -32,6 +32,27 @@ namespace GARTAREN.Roguelike
 
         #region Inheritance
 
+        public override void Initialize()
+        {
+            _sound = CommonContentService.Audio.Silence.CreateInstance();
+            _sound.Play();
+            base.Initialize();
+        }
+
+        /// <summary>
+        /// UISelect or PauseGame leaves for StageSelectScreen.
+        /// </summary>
+        public override void HandleInput()
+        {
+            InputConfigs input = Services.InputService.InputConfigs;
+            if (!_isFadingIn && !_isFadingOut && !_fadeOut && (input.UISelect || input.PauseGame))
+            {
+                _fadeOut = true;
+                FadeOutTo(new StageSelectScreen());
+            }
+            base.HandleInput();
+        }
+
         public override void OnComponentRemoved()
         {
             if (_sound != null && !_sound.IsDisposed)
@@ -60,5 +81,17 @@ namespace GARTAREN.Roguelike
         }
         
         #endregion
+
+        private void DrawView_IsSuccess()
+        {
+            DrawStringCentered("Stage Complete!", 300, CommonContentService.Colors.Green);
+            DrawStringCentered("Press Enter (A) to continue", 400, CommonContentService.Colors.MenuNotSelected);
+        }
+
+        private void DrawView_IsFailed()
+        {
+            DrawStringCentered("Stage Failed", 300, CommonContentService.Colors.Red);
+            DrawStringCentered("Press Enter (A) to continue", 400, CommonContentService.Colors.MenuNotSelected);
+        }
     }
 }

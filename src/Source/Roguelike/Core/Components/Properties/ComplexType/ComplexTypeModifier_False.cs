@@ -11,5 +11,10 @@ namespace GARTAREN.Roguelike
 		{
 			_property.Modifiers.Remove(this);
 		}
+
+		public override bool Get (bool term1)
+		{
+			return false;
+		}
 	}
 }

@@ -83,6 +83,11 @@ namespace GARTAREN.Roguelike
         #endregion
 
 
+        public override Spell CreateSpell(Sentient owner, float value)
+        {
+            return new AmbushSpell(owner, this, value);
+        }
+
         private sealed class AmbushSpell : Spell
         {
             #region Variables

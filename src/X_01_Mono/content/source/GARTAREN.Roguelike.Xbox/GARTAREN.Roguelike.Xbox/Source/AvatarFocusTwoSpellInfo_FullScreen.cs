@@ -71,5 +71,38 @@ namespace GARTAREN.Roguelike
             }
         }
         #endregion
+
+        #region Spells
+
+        public override Spell CreateSpell(Sentient owner, float value)
+        {
+            return new AvatarFocusTwoSpell(owner, this);
+        }
+
+        private sealed class AvatarFocusTwoSpell : CoExistSpell
+        {
+            public AvatarFocusTwoSpell(Sentient owner, CoExistSpellInfo logicalSpellInfo)
+                : base(owner, logicalSpellInfo)
+            {
+            }
+
+            // The focus moves even when the focused avatar is dead, silenced or busy.
+            protected override bool CanTarget_get()
+            {
+                return true;
+            }
+
+            protected override bool CanCast_get()
+            {
+                return true;
+            }
+
+            protected override void OnCast()
+            {
+                Avatar.Focus(1);
+                base.OnCast();
+            }
+        }
+        #endregion
     }
 }

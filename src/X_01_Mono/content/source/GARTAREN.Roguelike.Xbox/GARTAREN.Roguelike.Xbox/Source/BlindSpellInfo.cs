@@ -88,6 +88,11 @@ namespace GARTAREN.Roguelike
         }
         #endregion
 
+        public override Spell CreateSpell(Sentient owner, float value)
+        {
+            return new BlindSpell(owner, this, value);
+        }
+
         private sealed class BlindSpell : Spell
         {
             #region Variables

@@ -87,5 +87,31 @@ namespace GARTAREN.Roguelike
         private Spell _spell1;
 
         #endregion
+
+        #region Spells
+
+        public override Spell CreateSpell(Sentient owner, float value)
+        {
+            return new OrientationSpell(owner, this, value);
+        }
+
+        private sealed class OrientationSpell : CoExistSpell
+        {
+            private float _value;
+
+            public OrientationSpell(Sentient owner, CoExistSpellInfo logicalSpellInfo, float value)
+                : base(owner, logicalSpellInfo)
+            {
+                _value = value;
+            }
+
+            // the value is the orientation (Orientations)
+            protected override void OnCast()
+            {
+                Caster.Orientation = (int)_value;
+                base.OnCast();
+            }
+        }
+        #endregion
     }
 }

@@ -100,6 +100,11 @@ namespace GARTAREN.Roguelike
         }
         #endregion
 
+        public override Spell CreateSpell(Sentient owner, float value)
+        {
+            return new PointAndClickTranslationSpell(owner, this, value);
+        }
+
         #region Spells
 
         private sealed class PointAndClickTranslationSpell : Spell
@@ -116,6 +121,22 @@ namespace GARTAREN.Roguelike
                 : base(owner, logicalSpellInfo)
             {
                 _value = value;
+            }
+
+            #endregion
+
+            #region Methods
+
+            // the value is the index of the selected tile: the caster turns to it and is put on it
+            protected override void OnCast()
+            {
+                Tile tile = GameplayScreen.CurrentMap.GetTile((int)_value);
+                if (tile != null)
+                {
+                    Caster.Orientation = GameplayScreen.GetOrientation(GameplayScreen.CurrentMap.GetTile(Caster.Index), tile);
+                    GameplayScreen.PlaceOnTile(Caster, tile);
+                }
+                base.OnCast();
             }
 
             #endregion

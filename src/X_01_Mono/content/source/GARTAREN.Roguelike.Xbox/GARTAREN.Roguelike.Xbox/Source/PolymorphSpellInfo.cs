@@ -94,6 +94,11 @@ namespace GARTAREN.Roguelike
 
         #endregion
 
+        public override Spell CreateSpell(Sentient owner, float value)
+        {
+            return new PolymorphSpell(owner, this, value);
+        }
+
         private sealed class PolymorphSpell : Spell
         {
             #region Variables

@@ -101,6 +101,11 @@ namespace GARTAREN.Roguelike
         }
         #endregion
 
+        public override Spell CreateSpell(Sentient owner, float value)
+        {
+            return new SinisterStrikeChSpell(owner, this, value);
+        }
+
         private sealed class SinisterStrikeChSpell : Spell
         {
             #region Variables

@@ -90,5 +90,38 @@ namespace GARTAREN.Roguelike
         }
 
         #endregion
+
+        #region Spells
+
+        public override Spell CreateSpell(Sentient owner, float value)
+        {
+            return new SlowCastSpell(owner, this);
+        }
+
+        private sealed class SlowCastSpell : CoExistSpell
+        {
+            private const float SLOWMULTIPLIER = 2.0f;
+
+            public SlowCastSpell(Sentient owner, CoExistSpellInfo logicalSpellInfo)
+                : base(owner, logicalSpellInfo)
+            {
+            }
+
+            protected override bool CanTargetSentient(Sentient sentient)
+            {
+                return sentient is MonsterBase || sentient is Monster;
+            }
+
+            // for the duration, the spell the monster casts takes SLOWMULTIPLIER times its cast time, if it can be slowed
+            protected override void OnUpdate()
+            {
+                Spell spell = Caster.CurrentSpell;
+                if (spell != null && spell.Info.CanCastBeSlowed)
+                {
+                    spell.MillisecondsToCast.UnmodifiedSet(spell.Info.CastTimeInMilliseconds * SLOWMULTIPLIER);
+                }
+            }
+        }
+        #endregion
     }
 }

@@ -21,6 +21,11 @@ namespace GARTAREN.Roguelike
         private int _minSpawnTime;
 
         private int _maxSpawnTime;
+
+        /// <summary>
+        /// When the tower last spawned a monster.
+        /// </summary>
+        public TimeSpan LastSpawnTime;
         #endregion
 
         #region Properties
@@ -44,6 +49,11 @@ namespace GARTAREN.Roguelike
         public SpawnTower()
             : this(false)
         {
+        }
+
+        public SpawnTower(bool isInPool)
+        {
+            IsInPool = isInPool;
         }
         public override void Reset()
         {

@@ -82,6 +82,11 @@ namespace GARTAREN.Roguelike
         }
         #endregion
 
+        public override Spell CreateSpell(Sentient owner, float value)
+        {
+            return new StealthSpell(owner, this, value);
+        }
+
         #region Spells
 
         private sealed class StealthSpell : Spell

@@ -1,0 +1,10 @@
+namespace GARTAREN.Roguelike
+{
+    /// <summary>
+    /// The knockback a spell applies.
+    /// </summary>
+    public enum KnockbackType
+    {
+        None
+    }
+}

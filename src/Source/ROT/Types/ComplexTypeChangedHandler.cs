@@ -1,0 +1,4 @@
+namespace GARTAREN.Roguelike
+{
+    public delegate void ComplexTypeChangedHandler<T>(ComplexType<T> sender, ComplexTypeChangedEventArgs<T> e);
+}

@@ -1,0 +1,4 @@
+namespace GARTAREN.Roguelike {
+    public sealed class MonsterFightState {
+    }
+}
