@@ -16,8 +16,10 @@ using Microsoft.Xna.Framework.Input;
 ///   GameHost.Show(screen)                 Clear(), then adds the screen
 ///   GameHost.Do(() => ...)                runs code on the game thread (add components, make anything with graphics)
 ///   GameHost.Frames(n)                    runs n frames of STEP (1/60 s) game time each: Update, then Draw
-///   GameHost.Press(Keys.Enter)            holds the key down for one frame and runs that frame
-///   GameHost.Press(Buttons.A, PlayerIndex.Two)   the same for a pad button (that pad reads as connected for the frame)
+///   GameHost.FramesUntil(() => ...)       runs frames (at most 600, a millisecond apart) until the condition holds: for
+///                                         work done on other threads, like LoadingScreen's content loading
+///   GameHost.Press(Keys.Enter)            runs a frame with the key held down, then one with it released
+///   GameHost.Press(Buttons.A, PlayerIndex.Two)   the same for a pad button (that pad reads as connected while held)
 ///   GameHost.Manager, GameHost.Top        ComponentManagerService.Instance, its top component
 /// Keys: arrows/WASD move, Enter/Space select, Escape backs out or pauses (see InputConfigs).
 /// </summary>
@@ -92,16 +94,25 @@ public static class GameHost
         });
     }
 
+    public static void FramesUntil(Func<bool> condition)
+    {
+        for (int i = 0; i < 600 && !condition(); i++)
+        {
+            Thread.Sleep(1);
+            Frames(1);
+        }
+    }
+
     public static void Press(Keys key)
     {
         Do(() => Services.InputService.InputState.Press(key));
-        Frames(1);
+        Frames(2);
     }
 
     public static void Press(Buttons button, PlayerIndex playerIndex)
     {
         Do(() => Services.InputService.InputState.Press(button, playerIndex));
-        Frames(1);
+        Frames(2);
     }
 
     public static void Do(Action action)

@@ -94,7 +94,7 @@ public class ScreenTests
         Assert.IsType<GameTypeScreen>(GameHost.Top);
         GameHost.Frames(FADE);
         GameHost.Press(Keys.Enter);
-        GameHost.Frames(FADE + 10);
+        GameHost.FramesUntil(() => GameHost.Top is GameplayScreen);
         Assert.True(Services.CommonContentService.IsGameContentLoaded);
         Assert.IsType<GameplayScreen>(Assert.Single(GameHost.Manager.Components));
     }
@@ -168,10 +168,10 @@ public class ScreenTests
         GameHost.Frames(FADE);
         GameHost.Press(Buttons.Start, PlayerIndex.Two);
         Assert.Equal(PlayerIndex.Two, Services.InputService.PlayerIndexes[0]);
-        GameHost.Frames(1);
         Assert.IsType<ConnectControllerScreen>(GameHost.Top);
         Assert.True(GameHost.Manager.IsPaused);
-        GameHost.Press(Buttons.A, PlayerIndex.Two);
+        GameHost.Do(() => Services.InputService.InputState.Press(Buttons.A, PlayerIndex.Two));
+        GameHost.Frames(1);
         Assert.IsType<AttractScreen>(GameHost.Top);
         Assert.False(GameHost.Manager.IsPaused);
     }

@@ -1,6 +1,7 @@
 using System;
 using GARTAREN.Roguelike;
 using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Audio;
 using Xunit;
 
 namespace Roguelike.Tests
@@ -62,6 +63,11 @@ namespace Roguelike.Tests
         public SpellTests()
         {
             GameTimeService.Instance.SetUpdateGameTime(new GameTime());
+            // Avatars make their sounds from the silent placeholder that CommonContentService loads with the game.
+            if (CommonContentService.Audio.Silence == null)
+            {
+                CommonContentService.Audio.Silence = new SoundEffect(new byte[4410], 22050, AudioChannels.Mono);
+            }
         }
 
         private void Frame(double milliseconds, params Sentient[] sentients)
@@ -207,8 +213,9 @@ namespace Roguelike.Tests
         public void DuplicatesFollowTheInfosBehavior()
         {
             TestCaster caster = new TestCaster(0f);
-            Spell first = Cast(new MeleeExplosionSpellInfo(), caster);
-            Spell second = Cast(new MeleeExplosionSpellInfo(), caster);
+            MeleeExplosionSpellInfo explosion = new MeleeExplosionSpellInfo();
+            Spell first = Cast(explosion, caster);
+            Spell second = Cast(explosion, caster);
             Assert.Equal(SpellLifeCycle.Removed, first.SpellState);
             Assert.Same(second, caster.CurrentSpell);
 
