@@ -47,6 +47,8 @@ public static class GameHost
         {
             if (_game == null)
             {
+                // the storage device of the tests is a folder of their own, not the user's
+                Environment.SetEnvironmentVariable("ROGUELIKE_STORAGE", System.IO.Path.Combine(System.IO.Path.GetTempPath(), "RoguelikeTests"));
                 _game = new RoguelikeGame();
                 _game.RunOneFrame();
                 _time = GameTimeService.Instance.GameTime.TotalGameTime;

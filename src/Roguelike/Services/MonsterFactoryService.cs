@@ -33,17 +33,6 @@ namespace GARTAREN.Roguelike
             }
         }
 
-        /// <summary>
-        /// Makes a monster of the kind, reset as it spawns, and adds it to the stage's monsters.
-        /// </summary>
-        public T Create<T>() where T : Creature, new()
-        {
-            T monster = new T();
-            monster.Reset();
-            Monsters.Add(monster);
-            return monster;
-        }
-
         #endregion
     }
 }
