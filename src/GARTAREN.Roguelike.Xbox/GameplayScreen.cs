@@ -262,7 +262,7 @@ namespace GARTAREN.Roguelike
 			base.DrawView();
 		}
 
-		public void Quit()
+        public void Quit()
 		{
 			if (!_isFadingIn && !_isFadingOut)
 			{
