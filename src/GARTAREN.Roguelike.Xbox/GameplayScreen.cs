@@ -266,7 +266,7 @@ namespace GARTAREN.Roguelike
 		{
 			if (!_isFadingIn && !_isFadingOut)
 			{
-				_nextScreen = new StageCompleteScreen(!Tank.IsDead && !Healer.IsDead && !Rogue.IsDead && !Mage.IsDead && !Hunter.IsDead);
+				_nextScreen = new StageCompleteScreen(false);
 				FadeOut();
 			}
 		}

@@ -1,3 +1,4 @@
+using System.Reflection;
 using GARTAREN.Roguelike;
 using Microsoft.Xna.Framework.Input;
 using Xunit;
@@ -93,5 +94,18 @@ public class GameplayTests
         float pitch = camera.Rotation.X;
         Tap(Keys.PageUp);
         Assert.True(camera.Rotation.X < pitch);
+    }
+
+    [Fact]
+    public void QuittingFromThePauseMenuFailsTheStage()
+    {
+        ShowStage();
+        Tap(Keys.Escape);
+        Assert.IsType<TrialModePauseScreen>(GameHost.Top);
+        Tap(Keys.Down);
+        Tap(Keys.Enter);
+        GameHost.Frames(40);
+        StageCompleteScreen result = Assert.IsType<StageCompleteScreen>(GameHost.Top);
+        Assert.False((bool)typeof(StageCompleteScreen).GetField("_isSuccess", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(result));
     }
 }

@@ -174,5 +174,14 @@ public class ScreenTests
         GameHost.Frames(1);
         Assert.IsType<AttractScreen>(GameHost.Top);
         Assert.False(GameHost.Manager.IsPaused);
+
+        // paused by the pause menu before the pad goes: still paused once it is back
+        GameHost.Do(() => GameHost.Manager.IsPaused = true);
+        GameHost.Frames(1);
+        Assert.IsType<ConnectControllerScreen>(GameHost.Top);
+        GameHost.Do(() => Services.InputService.InputState.Press(Buttons.A, PlayerIndex.Two));
+        GameHost.Frames(1);
+        Assert.IsType<AttractScreen>(GameHost.Top);
+        Assert.True(GameHost.Manager.IsPaused);
     }
 }

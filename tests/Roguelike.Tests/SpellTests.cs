@@ -123,7 +123,7 @@ namespace Roguelike.Tests
         }
 
         [Fact]
-        public void CannotCastWithoutTheManaOrWhileSilenced()
+        public void CannotCastWithoutTheManaOrWhileSilencedStunnedOrUnableToCast()
         {
             TestCaster poor = new TestCaster(50f);
             Spell blizzard = Cast(new Blizzard2SpellInfo(), poor);
@@ -144,6 +144,17 @@ namespace Roguelike.Tests
             Frame(16, silenced);
             Assert.Equal(SpellLifeCycle.Removed, fireball.SpellState);
             Assert.Equal(11000f, fireball.TimeLeftUntilCastIsCompleteInMilliseconds);
+
+            TestCaster stunned = new TestCaster(0f), unable = new TestCaster(0f);
+            stunned.IsStunned.UnmodifiedSet(true);
+            unable.CanCast.UnmodifiedSet(false);
+            foreach (TestCaster caster in new[] { stunned, unable })
+            {
+                fireball = Cast(new FireballSpellInfo(), caster);
+                Frame(16, caster);
+                Assert.Equal(SpellLifeCycle.Removed, fireball.SpellState);
+                Assert.Null(caster.CurrentSpell);
+            }
         }
 
         [Fact]

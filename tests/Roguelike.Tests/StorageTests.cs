@@ -4,14 +4,27 @@ using GARTAREN.Roguelike;
 using Microsoft.Xna.Framework.Storage;
 using Xunit;
 
-public class StorageTests
+public class StorageTests : IDisposable
 {
+    // The setting as it was before the test, put back when the test ends.
+    private readonly string _previousFolder;
+
+    public StorageTests()
+    {
+        GameHost.Start();
+        _previousFolder = Environment.GetEnvironmentVariable(StorageDevice.FolderVariable);
+    }
+
+    public void Dispose()
+    {
+        Environment.SetEnvironmentVariable(StorageDevice.FolderVariable, _previousFolder);
+    }
+
     // A new empty folder, named by the setting as the storage device.
     private static string UseNewFolder()
     {
         string folder = Path.Combine(Path.GetTempPath(), "roguelike-storage-" + Guid.NewGuid().ToString("N"));
         Environment.SetEnvironmentVariable(StorageDevice.FolderVariable, folder);
-        GameHost.Start();
         return folder;
     }
 

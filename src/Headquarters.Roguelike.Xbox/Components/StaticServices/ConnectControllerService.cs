@@ -17,6 +17,11 @@ namespace GARTAREN.Roguelike
         }
         private bool _isConnectControllerScreenVisible;
 
+        /// <summary>
+        /// Whether the game was already paused when the pad went, and so stays paused when it is back.
+        /// </summary>
+        private bool _wasPaused;
+
         public static ConnectControllerService Instance
         {
             get
@@ -46,13 +51,14 @@ namespace GARTAREN.Roguelike
                 _isConnectControllerScreenVisible = true;
                 _connectControllerScreen = new ConnectControllerScreen((int)playerIndex);
                 ComponentManagerService.Instance.AddComponent(_connectControllerScreen);
+                _wasPaused = ComponentManagerService.Instance.IsPaused;
                 ComponentManagerService.Instance.IsPaused = true;
             }
             else if (isConnected && _isConnectControllerScreenVisible)
             {
                 _isConnectControllerScreenVisible = false;
                 ComponentManagerService.Instance.RemoveComponent(_connectControllerScreen);
-                ComponentManagerService.Instance.IsPaused = false;
+                ComponentManagerService.Instance.IsPaused = _wasPaused;
             }
 
             base.UpdateModel();

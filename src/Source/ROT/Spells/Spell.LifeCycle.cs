@@ -270,22 +270,24 @@ namespace GARTAREN.Roguelike
         }
 
         /// <summary>
-        /// Whether the caster can begin the spell: alive (unless CanCastWhileDead) and not incapacitated.
+        /// Whether the caster can begin the spell: alive (unless CanCastWhileDead), able to cast and
+        /// neither incapacitated nor stunned.
         /// </summary>
         protected virtual bool CanTarget_get()
         {
-            return (this.Info.CanCastWhileDead || !this.Caster.IsDead) && !this.Caster.IsIncapacitated;
+            return (this.Info.CanCastWhileDead || !this.Caster.IsDead) && this.Caster.CanCast
+                && !this.Caster.IsIncapacitated && !this.Caster.IsStunned;
         }
 
         /// <summary>
-        /// Whether the caster can cast the spell now: not on cooldown, enough mana, not silenced,
-        /// not translating and not in the global cooldown (unless the info allows these).
+        /// Whether the caster can cast the spell now: able to cast, not on cooldown, enough mana,
+        /// not silenced or stunned, not translating and not in the global cooldown (unless the info allows these).
         /// </summary>
         protected virtual bool CanCast_get()
         {
-            return !this.Caster.IsOnCooldown(this.Info)
+            return this.Caster.CanCast && !this.Caster.IsOnCooldown(this.Info)
                 && this.Caster.Mana >= this.ManaCost
-                && !this.Caster.IsSilenced
+                && !this.Caster.IsSilenced && !this.Caster.IsStunned
                 && (this.Info.CanCastWhileTranslating || !this.Caster.IsTranslating)
                 && (this.Info.CanCastWhileGCD || GameTimeService.Instance.GameTime.TotalGameTime >= this.Caster.GlobalCooldownEndTime);
         }
