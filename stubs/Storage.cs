@@ -1,7 +1,8 @@
 // Stand-in for Microsoft.Xna.Framework.Storage (XNA 4 storage devices; MonoGame does not ship it).
 // The storage device is a folder on this machine: the one the environment variable ROGUELIKE_STORAGE
 // names, or by default "Roguelike" in the user's local application data. A container is a folder in
-// it, named by the container's display name; its files are real files there.
+// it, named by the container's display name; its files are real files there. As on the console, only one
+// container may be open at a time: it is closed by Dispose.
 using System;
 using System.IO;
 using System.Threading.Tasks;
@@ -55,6 +56,10 @@ namespace Microsoft.Xna.Framework.Storage
 
         public IAsyncResult BeginOpenContainer(string displayName, AsyncCallback callback, object state)
         {
+            if (StorageContainer.Open != null)
+            {
+                throw new InvalidOperationException("Only one StorageContainer may be open at a time.");
+            }
             string path = Path.Combine(_path, displayName);
             Directory.CreateDirectory(path);
             return Complete(new StorageContainer(path), callback, state);
@@ -77,13 +82,24 @@ namespace Microsoft.Xna.Framework.Storage
         }
     }
 
-    public sealed class StorageContainer
+    public sealed class StorageContainer : IDisposable
     {
+        internal static StorageContainer Open;
+
         private readonly string _path;
 
         internal StorageContainer(string path)
         {
             _path = path;
+            Open = this;
+        }
+
+        public void Dispose()
+        {
+            if (Open == this)
+            {
+                Open = null;
+            }
         }
 
         public bool FileExists(string file)

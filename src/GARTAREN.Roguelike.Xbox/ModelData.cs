@@ -45,8 +45,9 @@ namespace GARTAREN.Roguelike
                     Vector3 position = (normal + (u * 2.0f - 1.0f) * side1 + (v * 2.0f - 1.0f) * side2) * (size / 2.0f);
                     modelData.Vertexes[face * 4 + corner] = new VertexPositionNormalTexture(position, normal, new Vector2(u, v));
                 }
+                // wound clockwise seen from outside: XNA culls the counter-clockwise faces
                 ushort first = (ushort)(face * 4);
-                ushort[] faceIndices = { first, (ushort)(first + 1), (ushort)(first + 2), (ushort)(first + 2), (ushort)(first + 1), (ushort)(first + 3) };
+                ushort[] faceIndices = { first, (ushort)(first + 2), (ushort)(first + 1), (ushort)(first + 1), (ushort)(first + 2), (ushort)(first + 3) };
                 faceIndices.CopyTo(modelData.Indices, face * 6);
             }
             return modelData;

@@ -1,5 +1,7 @@
 using System.Reflection;
 using GARTAREN.Roguelike;
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Xunit;
 
@@ -94,6 +96,34 @@ public class GameplayTests
         float pitch = camera.Rotation.X;
         Tap(Keys.PageUp);
         Assert.True(camera.Rotation.X < pitch);
+    }
+
+    [Fact]
+    public void ABoxLooksTheSameWhetherOrNotCounterClockwiseFacesAreCulled()
+    {
+        GameplayScreen screen = ShowStage();
+        Color[][] images = { new Color[320 * 180], new Color[320 * 180] };
+        RasterizerState[] states = { RasterizerState.CullNone, RasterizerState.CullCounterClockwise };
+        GameHost.Do(() =>
+        {
+            GraphicsDevice graphicsDevice = GameHost.Manager.GraphicsDevice;
+            ModelData box = ModelData.CreateBox(3.0f);
+            for (int i = 0; i < states.Length; i++)
+            {
+                using (RenderTarget2D target = new RenderTarget2D(graphicsDevice, 320, 180, false, SurfaceFormat.Color, DepthFormat.Depth24))
+                {
+                    graphicsDevice.SetRenderTarget(target);
+                    graphicsDevice.Clear(Color.Black);
+                    graphicsDevice.RasterizerState = states[i];
+                    box.Draw(Matrix.CreateTranslation(screen.Tank.Translation), null, BlendState.Opaque, Vector3.One, 1.0f);
+                    graphicsDevice.SetRenderTarget(null);
+                    target.GetData(images[i]);
+                }
+            }
+            box.Uninitialize();
+        });
+        Assert.Contains(images[0], color => color != Color.Black);
+        Assert.Equal(images[0], images[1]);
     }
 
     [Fact]

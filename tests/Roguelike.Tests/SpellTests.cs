@@ -268,6 +268,26 @@ namespace Roguelike.Tests
         }
 
         [Fact]
+        public void ABossSpellThatIsCastAgainPlaysItsCastingAnimationsAgain()
+        {
+            // Boss4_GhostPoolSpellInfo hands out one spell, Reset for each cast.
+            TestCaster boss = new TestCaster(0f);
+            for (int cast = 0; cast < 2; cast++)
+            {
+                boss.AnimationPlayer.SetAnimation(Animations.Standing1);
+                Spell pools = Cast(Boss4_GhostPoolSpellInfo.Instance, boss);
+                Frame(16, boss);
+                Assert.Equal((Animations)CustomAnimations.IdleCasting, boss.AnimationPlayer.CurrentAnimation);
+                Frame(700, boss);
+                Assert.Equal((Animations)CustomAnimations.StrikeCasting, boss.AnimationPlayer.CurrentAnimation);
+                Frame(300, boss);
+                Frame(10000, boss);
+                Frame(16, boss);
+                Assert.Equal(SpellLifeCycle.Removed, pools.SpellState);
+            }
+        }
+
+        [Fact]
         public void GlobalCooldownBlocksSpellsThatCannotCastDuringIt()
         {
             Avatar avatar = new Avatar(0);

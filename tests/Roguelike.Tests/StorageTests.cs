@@ -51,6 +51,10 @@ public class StorageTests : IDisposable
         Assert.True(Load(loader));
         Assert.Equal(0.2f, loader.SaveOptions.MasterVolume);
         Assert.False(loader.SaveOptions.ShowButtons);
+
+        // the load closed its container, so a save may open one again
+        loader.SavePersistentGameInfo();
+        Assert.False(loader.IsWaitingForSaveStorageContainer);
     }
 
     [Theory]

@@ -155,6 +155,7 @@ namespace GARTAREN.Roguelike
                     // unreadable or not SaveOptions XML: reported as a failed load below
                 }
             }
+            container.Dispose();
             IsWaitingForLoadStorageContainer = false;
             LoadCompleted(isLoaded);
         }
@@ -182,7 +183,7 @@ namespace GARTAREN.Roguelike
 
         private void SaveStorageContainerOpened(IAsyncResult result)
         {
-            StorageContainer container = _storageDevice.EndOpenContainer(result);
+            using (StorageContainer container = _storageDevice.EndOpenContainer(result))
             using (Stream stream = container.OpenFile(_fileName, FileMode.Create))
             {
                 new XmlSerializer(typeof(SaveOptions)).Serialize(stream, _saveOptions);

@@ -59,7 +59,7 @@ namespace GARTAREN.Roguelike {
     }
 
     public override Spell CreateSpell(Sentient owner, float value) {
-      TranslationSpell spell = new TranslationSpell(this);
+      TranslationSpell spell = new TranslationSpell(this, value);
       spell.Reset(owner);
       return spell;
     }
@@ -67,9 +67,9 @@ namespace GARTAREN.Roguelike {
     private sealed class TranslationSpell : CoExistSpell {
       private float _value;
 
-      public TranslationSpell(CoExistSpellInfo logicalSpellInfo)
+      public TranslationSpell(CoExistSpellInfo logicalSpellInfo, float value)
         : base(logicalSpellInfo) {
-        _value = 1;
+        _value = value;
       }
 
       // moves the caster _value tiles the way it faces; a tile outside the map is refused

@@ -96,6 +96,13 @@ namespace GARTAREN.Roguelike
                 base.OnUpdate_IsCasting();
             }
 
+            protected override void OnReset()
+            {
+                _queuedCasting = false;
+                _queuedCasted = false;
+                base.OnReset();
+            }
+
             #endregion
         }
 
