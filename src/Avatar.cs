@@ -5,8 +5,6 @@ namespace GARTAREN.Roguelike
     using Microsoft.Xna.Framework.GamerServices;
     using Microsoft.Xna.Framework.Graphics;
     using Microsoft.Xna.Framework.Storage;
-    using Xbox.System;
-    using Xbox.Graphics;
 
     public sealed partial class Avatar : Creature
     {

@@ -1,7 +1,3 @@
-using GARTAREN.GamerServices.TeamProgression;
-using GARTAREN.M;
-using GARTAREN.X;
-using GARTAREN.X.SimpleStringBuilder;
 using System;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;

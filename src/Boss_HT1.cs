@@ -1,5 +1,4 @@
 using System;
-using GARTAREN.Framework;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 

@@ -1,4 +1,3 @@
-using GARTAREN.Framework;
 using Microsoft.Xna.Framework;
 
 namespace GARTAREN.Roguelike

@@ -4,7 +4,6 @@ namespace GARTAREN.Roguelike
     using Microsoft.Xna.Framework.Audio;
     using Microsoft.Xna.Framework.Content;
     using Microsoft.Xna.Framework.Graphics;
-    using Xbox.System;
 
     public class Button : Component
     {

@@ -1,4 +1,3 @@
-using GARTAREN.Roguelike.Serialization;
 using System.Xml.Serialization;
 
 namespace GARTAREN.Roguelike

@@ -1,8 +1,6 @@
-using GARTAREN.X;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Graphics;
-using GARTAREN.X.SimpleStringBuilder;
 
 namespace GARTAREN.Roguelike
 {

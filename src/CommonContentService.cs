@@ -9,7 +9,6 @@ namespace GARTAREN.Roguelike {
     using Microsoft.Xna.Framework.Content;
     using Microsoft.Xna.Framework.Graphics;
     using Microsoft.Xna.Framework.Storage;
-    using GARTAREN.X.SkinnedModelTypes;
 
     public sealed partial class CommonContentService : Component {
 

@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using GARTAREN.Roguelike.Menu;
-using GARTAREN.Roguelike.Serialization;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;

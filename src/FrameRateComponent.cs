@@ -1,4 +1,3 @@
-using GARTAREN.Roguelike.Serialization;
 using Microsoft.Xna.Framework;
 using System.Xml.Serialization;
 

@@ -2,8 +2,6 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
-using GARTAREN.X.FadeContent;
-using GARTAREN.X.SkinnedModelTypes;
 
 namespace GARTAREN.Roguelike
 {

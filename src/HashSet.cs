@@ -1,7 +1,6 @@
 using System.Runtime.CompilerServices;
 using System.Collections;
 using System.Collections.Generic;
-using GARTAREN.M;
 
 namespace GARTAREN.Roguelike
 {

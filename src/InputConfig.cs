@@ -1,7 +1,6 @@
 namespace GARTAREN.Roguelike
 {
 	using Microsoft.Xna.Framework;
-	using Xbox.System;
 
 	public sealed class InputConfig
 	{

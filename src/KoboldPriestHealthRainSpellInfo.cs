@@ -3,8 +3,6 @@ using System;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 
-using GARTAREN.X.SkinnedModel;
-using GARTAREN.X.SkinnedModel.Physics;
 
 namespace GARTAREN.Roguelike {
     public sealed class KoboldPriestHealthRainSpellInfo : SpellInfo {

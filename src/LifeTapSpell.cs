@@ -1,5 +1,4 @@
 using System;
-using GARTAREN.X;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Graphics;

@@ -1,5 +1,4 @@
 using System;
-using GARTAREN.X;
 using Microsoft.Xna.Framework;
 
 namespace GARTAREN.Roguelike

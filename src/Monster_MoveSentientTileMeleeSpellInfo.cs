@@ -1,5 +1,4 @@
 using System;
-using GARTAREN.Framework;
 
 namespace GARTAREN.Roguelike
 {

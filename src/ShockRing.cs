@@ -1,4 +1,3 @@
-using GARTAREN.X.SkinnedModelTypes;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 

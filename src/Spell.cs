@@ -1,10 +1,8 @@
 using System;
-using GARTAREN.GamerServices.TeamProgression;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Graphics;
-using GARTAREN.M;
 
 namespace GARTAREN.Roguelike
 {

@@ -1,6 +1,4 @@
 using System;
-using GARTAREN.M;
-using GARTAREN.X;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Audio;

@@ -1,7 +1,6 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Graphics;
-using GARTAREN.X.MenuSystem;
 
 namespace GARTAREN.Roguelike
 {
