@@ -118,13 +118,13 @@ namespace GARTAREN.Roguelike
 				if (!_queuedCasting)
 				{
 					_queuedCasting = true;
-					SetCasterAnimation(7);
+					SetCasterAnimation(Sentient.ANIMATION_SPELLSTART);
 				}
 				if (!_queuedCasted &&
 					TimeLeftUntilCastIsCompleteInMilliseconds <= 350)
 				{
 					_queuedCasted = true;
-					SetCasterAnimation(9);
+					SetCasterAnimation(Sentient.ANIMATION_SPELLEND);
 					QueueCasterAnimation(10);
 				}
 				#endregion

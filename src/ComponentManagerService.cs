@@ -8,7 +8,6 @@ using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
 using Microsoft.Xna.Framework.Storage;
-using CPU = System.Int16;
 using System.Xml.Serialization;
 
 namespace GARTAREN.Roguelike

@@ -2,7 +2,7 @@ namespace GARTAREN.Roguelike
 {
     /// <summary>
     /// Animation indices that spells pass as int: the casting loop and the strike that ends a cast
-    /// (the same indices as SetCasterAnimation(7) and SetCasterAnimation(9) elsewhere).
+    /// (the same indices as Sentient.ANIMATION_SPELLSTART and Sentient.ANIMATION_SPELLEND).
     /// </summary>
     public enum CustomAnimations
     {

@@ -49,7 +49,7 @@ namespace GARTAREN.Roguelike
 			}
 			protected override void OnUpdate_IsTargeting()
 			{
-				SetCasterAnimation(7);
+				SetCasterAnimation(Sentient.ANIMATION_SPELLSTART);
 				base.OnUpdate_IsTargeting();
 			}
 			

@@ -6,12 +6,12 @@ namespace GARTAREN.Roguelike
     public abstract partial class Sentient
     {
         /// <summary>
-        /// Animation index set when a spell starts casting (as SetCasterAnimation(7) elsewhere).
+        /// Animation index set when a spell starts casting.
         /// </summary>
         public const int ANIMATION_SPELLSTART = 7;
 
         /// <summary>
-        /// Animation index queued when a spell finishes casting (as SetCasterAnimation(9) elsewhere).
+        /// Animation index queued when a spell finishes casting.
         /// </summary>
         public const int ANIMATION_SPELLEND = 9;
 
