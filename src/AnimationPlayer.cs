@@ -41,7 +41,7 @@ namespace GARTAREN.Roguelike
             }
         }
 
-        public virtual void DrawView2(bool shouldRotate)
+        public virtual void DrawView(bool shouldRotate)
         {
         }
 

@@ -35,7 +35,7 @@ namespace GARTAREN.Roguelike
         {
             if (_spell == null)
             {
-                _spell = new Boss1SummonTurretSpell(owner, this, value); //<-- HERE (override)
+                _spell = new Boss1SummonTurretSpell(owner, this, value);
             }
             else
             {

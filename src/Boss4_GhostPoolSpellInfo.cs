@@ -38,7 +38,7 @@ namespace GARTAREN.Roguelike
 
             #region Constants
 
-            private const int COUNTGROUNDCOVER = 10;
+            private const int ANIMATION_AFTERSTRIKE = 10;
 
             #endregion
 
@@ -90,7 +90,7 @@ namespace GARTAREN.Roguelike
                     // into one casting animation. Some casting animations are highly weird and jerk 
                     // funny. Queueing takes longer and it looks weird.
                     SetCasterAnimation((int)CustomAnimations.StrikeCasting);
-                    QueueCasterAnimation(COUNTGROUNDCOVER);
+                    QueueCasterAnimation(ANIMATION_AFTERSTRIKE);
                 }
 
                 base.OnUpdate_IsCasting();

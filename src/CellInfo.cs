@@ -1,7 +1,6 @@
 namespace GARTAREN.Roguelike {
 	using System;
 	using Microsoft.Xna.Framework;
-	using VParent = Microsoft.Xna.Framework.Graphics.VertexPositionNormalTexture;
 
 	public sealed class CellInfo {
 		public String Filename;

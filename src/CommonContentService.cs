@@ -22,7 +22,7 @@ namespace GARTAREN.Roguelike {
         public int Width { get; }
         public int Height { get; }
         public int HorizontalCenter { get; }
-        public int VerticleCenter { get; }
+        public int VerticalCenter { get; }
         public Map Map_0006 { get; }
 
         public bool ShouldInitialize;
@@ -112,32 +112,26 @@ namespace GARTAREN.Roguelike {
             private readonly float _black = 0f;
             private readonly float _green = 1f;
 
-            private static readonly Colors _instance = new Colors();
-
-            // The getters cast their modifier to Colors: every modifier reads the one shared set of colours.
-            public static explicit operator Colors(ComplexTypeModifier<float> e) {
-                return _instance;
+            public float GetMenuNotSelected(ComplexTypeModifier<float> e) {
+                return _menu_NotSelected;
             }
-
-            [global::System.Runtime.CompilerServices.IndexerName("Menu_NotSelected")]
-            public float this[ComplexTypeModifier<float> e] => ((Colors)e)._menu_NotSelected;
-            public float get_Menu_Selected(ComplexTypeModifier<float> e) {
-                return ((Colors)e)._menu_Selected;
+            public float GetMenuSelected(ComplexTypeModifier<float> e) {
+                return _menu_Selected;
             }
-            public float get_Menu_Disabled(ComplexTypeModifier<float> e) {
-                return ((Colors)e)._menu_Disabled;
+            public float GetMenuDisabled(ComplexTypeModifier<float> e) {
+                return _menu_Disabled;
             }
-            public float get_Red(ComplexTypeModifier<float> e) {
-                return ((Colors)e)._red;
+            public float GetRed(ComplexTypeModifier<float> e) {
+                return _red;
             }
-            public float get_Yellow(ComplexTypeModifier<float> e) {
-                return ((Colors)e)._yellow;
+            public float GetYellow(ComplexTypeModifier<float> e) {
+                return _yellow;
             }
-            public float get_Black(ComplexTypeModifier<float> e) {
-                return ((Colors)e)._black;
+            public float GetBlack(ComplexTypeModifier<float> e) {
+                return _black;
             }
-            public float get_Green(ComplexTypeModifier<float> e) {
-                return ((Colors)e)._green;
+            public float GetGreen(ComplexTypeModifier<float> e) {
+                return _green;
             }
             public void LoadContentForGame() {
             }

@@ -31,7 +31,7 @@ namespace GARTAREN.Roguelike
 
         public override void DrawView()
         {
-            DrawView2(true);
+            DrawView(true);
         }
     }
 }
