@@ -38,7 +38,7 @@ namespace GARTAREN.Roguelike
 
             protected override void OnUpdate_IsTargeting()
             {
-                SetCasterAnimation(Model.SpellCast01Animation);
+                SetCasterAnimation(Sentient.ANIMATION_SPELLSTART);
                 base.OnUpdate_IsTargeting();
             }
 

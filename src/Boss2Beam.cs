@@ -43,7 +43,7 @@ namespace GARTAREN.Roguelike
             }
             for (int i = 0; i < sides; i++)
             {
-                float angle = i * IMath.TWO_PI / sides;
+                float angle = i * MathHelper.TwoPi / sides;
                 this._corners[i].Translation = this.Tile.Translation + new Vector3((float)System.Math.Cos(angle), 0.0f, (float)System.Math.Sin(angle)) * (this.Radius * Map.TILESIZE);
             }
             for (int i = 0; i < sides; i++)

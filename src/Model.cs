@@ -9,11 +9,6 @@ namespace GARTAREN.Roguelike {
         public ushort[] Indices;
         public VertexPositionNormalTexture[] Vertexes;
 
-        /// <summary>
-        /// The index of the first spell casting animation (the one most spells pass as 7).
-        /// </summary>
-        public static int SpellCast01Animation = 7;
-
         #endregion
 
         #region Constructors

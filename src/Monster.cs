@@ -53,7 +53,7 @@ namespace GARTAREN.Roguelike
 		public bool IsInPool;
 		public static bool IsAllowedToUpdate;
 
-		public readonly int[] _aggroTable2;
+		public readonly int[] _aggroTable;
 		private bool _wokeForAReason;
 		private bool _hasCachedMonstersInHearingRange;
 
@@ -87,7 +87,7 @@ namespace GARTAREN.Roguelike
 
 		public Monster()
 		{
-			_aggroTable2 = new int[5];
+			_aggroTable = new int[5];
 		}
 
 		/// <summary>
@@ -95,7 +95,7 @@ namespace GARTAREN.Roguelike
 		/// </summary>
 		public Avatar GetAggroAvatar()
 		{
-			return GetAggroAvatar(_aggroTable2);
+			return GetAggroAvatar(_aggroTable);
 		}
 
         public sealed override void HandleInput()
@@ -129,9 +129,9 @@ namespace GARTAREN.Roguelike
 				Monster monster = creature as Monster;
 				if (monster != null && monster != this && Vector3.Distance(monster.Translation, Translation) <= MAXHEARINGDISTANCE * Map.TILESIZE)
 				{
-					for (int i = 0; i < _aggroTable2.Length; i++)
+					for (int i = 0; i < _aggroTable.Length; i++)
 					{
-						monster._aggroTable2[i] = System.Math.Max(monster._aggroTable2[i], _aggroTable2[i]);
+						monster._aggroTable[i] = System.Math.Max(monster._aggroTable[i], _aggroTable[i]);
 					}
 				}
 			}

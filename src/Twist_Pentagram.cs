@@ -20,10 +20,10 @@ namespace GARTAREN.Roguelike
         {
             //transform object
             Rotation.Y += _rotY;
-            if (Rotation.Y > IMath.TWO_PI)
-                Rotation.Y -= IMath.TWO_PI;
-            if (Rotation.Y < -IMath.TWO_PI)
-                Rotation.Y += IMath.TWO_PI;
+            if (Rotation.Y > MathHelper.TwoPi)
+                Rotation.Y -= MathHelper.TwoPi;
+            if (Rotation.Y < -MathHelper.TwoPi)
+                Rotation.Y += MathHelper.TwoPi;
 
             base.UpdateModel();
         }
