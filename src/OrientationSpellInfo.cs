@@ -84,7 +84,7 @@ namespace GARTAREN.Roguelike
 
         #region Variables
 
-        private Spell _spell1;
+        private Spell _spell;
 
         #endregion
 

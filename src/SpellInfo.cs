@@ -10,7 +10,7 @@ namespace GARTAREN.Roguelike
         /// <summary>
         /// The screen width that the text lying out was designed for.
         /// </summary>
-        private const float SPELLINFOSCRRENWIDTH = 672;
+        private const float SPELLINFOSCREENWIDTH = 672;
 
         /// <summary>
         /// The global cooldown that casting a spell which triggers it starts.
